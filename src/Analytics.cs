@@ -1,0 +1,121 @@
+using SLua;
+using UnityEngine;
+
+/// <summary>
+/// Each funnel step goes to AdjustProxy by token and to PReport by name and index. The indices step
+/// by 1000 along the funnel.
+/// </summary>
+public class Analytics
+{
+
+    /// <summary>
+    /// Indexed by progress, so progress outside 0..8 throws IndexOutOfRangeException.
+    /// </summary>
+    private static string[] OBBDowns = new string[9];
+
+    public static void StartCG()
+    {
+        PReport.TrackEvent("StartCG ", 1000);
+    }
+
+    public static void EndCG()
+    {
+        PReport.TrackEvent("EndCG ", 2000);
+    }
+
+    public static void ManifestReadStarted()
+    {
+        AdjustProxy.TrackEvent("yssiff");
+        PReport.TrackEvent("ManifestReadStarted ", 3000);
+    }
+
+    public static void OBBExist()
+    {
+        AdjustProxy.TrackEvent("8n2uay");
+        PReport.TrackEvent("OBBExist", 4000);
+    }
+
+    public static void OBBNotExist()
+    {
+        AdjustProxy.TrackEvent("nctdz2");
+        PReport.TrackEvent("OBBNotExist", 5000);
+    }
+
+    public static void Click2DownOBB()
+    {
+        AdjustProxy.TrackEvent("2b10ht");
+        PReport.TrackEvent("Click2DownOBB", 6000);
+    }
+
+    public static void OBBDownProgress(int progress)
+    {
+        AdjustProxy.TrackEvent(OBBDowns[progress]);
+        // Only progress 3 and 6 reach PReport, as the 30% and 60% marks.
+        if (progress == 3)
+        {
+            PReport.TrackEvent("OBBDown30", 7000);
+        }
+        else if (progress == 6)
+        {
+            PReport.TrackEvent("OBBDown60", 8000);
+        }
+    }
+
+    public static void OBBDownCompleted()
+    {
+        AdjustProxy.TrackEvent("g6eh8i");
+        PReport.TrackEvent("OBBDownCompleted", 9000);
+    }
+
+    public static void CheckExtractStarted()
+    {
+        AdjustProxy.TrackEvent("kjm0pa");
+        PReport.TrackEvent("CheckExtractStarted", 10000);
+    }
+
+    public static void ExtractStarted()
+    {
+        AdjustProxy.TrackEvent("595sq0");
+        // Reported as CheckDiskSucceed, with index 12000, which sits after NotEnoughDisk's 11000.
+        PReport.TrackEvent("CheckDiskSucceed", 12000);
+    }
+
+    public static void NotEnoughDisk()
+    {
+        AdjustProxy.TrackEvent("mtt868");
+        PReport.TrackEvent("NotEnoughDisk", 11000);
+    }
+
+    public static void Export7z()
+    {
+        PReport.TrackEvent("Export7z", 13000);
+    }
+
+    public static void Extract7z()
+    {
+        PReport.TrackEvent("Extract7z", 14000);
+    }
+
+    public static void Delete7z()
+    {
+        PReport.TrackEvent("Delete7z", 15000);
+    }
+
+    public static void ExtractCompleted()
+    {
+        AdjustProxy.TrackEvent("qkt5o8");
+        PReport.TrackEvent("CheckExtract", 16000);
+    }
+
+    public static void BeginScene()
+    {
+        AdjustProxy.TrackEvent("bzeqna");
+        PReport.TrackEvent("BeginScene", 17000);
+    }
+
+    public static void LoadSceneSucceed()
+    {
+        // Only AdjustProxy receives this step.
+        AdjustProxy.TrackEvent("ad18qj");
+    }
+}
