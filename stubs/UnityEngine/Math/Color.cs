@@ -1,0 +1,64 @@
+// Stand-in for the Unity engine (UnityEngine): only what the game's scripts use.
+using System;
+using System.Globalization;
+
+namespace UnityEngine
+{
+	/// <summary>An RGBA color with float channels in [0, 1], public mutable fields like Unity's.</summary>
+	public struct Color : IEquatable<Color>
+	{
+		public float r;
+		public float g;
+		public float b;
+		public float a;
+
+		public Color(float r, float g, float b, float a)
+		{
+			this.r = r;
+			this.g = g;
+			this.b = b;
+			this.a = a;
+		}
+
+		public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
+		public static Color black { get { return new Color(0f, 0f, 0f, 1f); } }
+
+		/// <summary>Channel-wise linear interpolation with t clamped to [0, 1].</summary>
+		public static Color Lerp(Color a, Color b, float t)
+		{
+			t = Mathf.Clamp01(t);
+			return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
+		}
+
+		/// <summary>Every channel, alpha included, times b.</summary>
+		public static Color operator *(Color a, float b)
+		{
+			return new Color(a.r * b, a.g * b, a.b * b, a.a * b);
+		}
+
+		public static Color operator /(Color a, float b)
+		{
+			return new Color(a.r / b, a.g / b, a.b / b, a.a / b);
+		}
+
+		public bool Equals(Color other)
+		{
+			return r.Equals(other.r) && g.Equals(other.g) && b.Equals(other.b) && a.Equals(other.a);
+		}
+
+		public override bool Equals(object other)
+		{
+			return other is Color && Equals((Color)other);
+		}
+
+		public override int GetHashCode()
+		{
+			return HashCode.Combine(r, g, b, a);
+		}
+
+		public override string ToString()
+		{
+			return string.Format(CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
+		}
+	}
+}
