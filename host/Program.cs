@@ -1,5 +1,5 @@
-// Plays Unity's part: builds the boot scene and ticks frames until the program quits or the
-// frame count given on the command line runs out.
+// Plays Unity's part: builds the boot scene (PlayMovie handing on to a disabled LoadingFirst) and
+// ticks frames until the program quits or the frame count given on the command line runs out.
 using System;
 using UnityEngine;
 
@@ -14,11 +14,14 @@ public static class Program
 		}
 		Application.streamingAssetsPath = System.IO.Path.GetFullPath(args[0]);
 		int frames = args.Length > 1 ? int.Parse(args[1]) : int.MaxValue;
-		new GameObject("Boot");
+		GameObject boot = new GameObject("Boot");
+		LoadingFirst loading = boot.AddComponent<LoadingFirst>();
+		loading.enabled = false;
+		boot.AddComponent<PlayMovie>()._begin = loading;
 		for (int i = 0; i < frames && !EngineLoop.quitRequested; i++)
 		{
 			EngineLoop.Tick();
 		}
-		return 0;
+		return LoadingFirst.errorMsg == null ? 0 : 1;
 	}
 }

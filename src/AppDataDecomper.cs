@@ -46,9 +46,9 @@ public class AppDataDecomper : MonoBehaviour
             return;
         }else
         {
-            tips1 = Localization.Get("first_archive_tips");
-            tips2 = Localization.Get("first_decompressing_tips");
-            tips3 = Localization.Get("first_decompressing_complete");
+            tips1 = Hugula.Localization.Get("first_archive_tips");
+            tips2 = Hugula.Localization.Get("first_decompressing_tips");
+            tips3 = Hugula.Localization.Get("first_decompressing_complete");
             slider.gameObject.SetActive(true);
         }
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Hugula.Utils;
 using Hugula;
-using DG.Tweening;
 
 [SLua.CustomLuaClass]
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Utf8Json;
 using SLua;
 
 /// <summary>

@@ -379,8 +379,7 @@ public class Lua_ThumbnailTileRenderer : SLua.LuaObject
 			// Offset is a Vector2, OffsetPos a Vector3 and UVRect a Vector4. A Lua value of
 			// another shape fails checkType and surfaces as a Lua error.
 			UnityEngine.Vector2 v = default(UnityEngine.Vector2);
-			// Struct values are read by ref, so the local needs a default before the call.
-			SLua.LuaObject.checkType(l, 2, ref v);
+			SLua.LuaObject.checkType(l, 2, out v);
 			self.Offset = v;
 			SLua.LuaObject.pushValue(l, true);
 			return 1;
@@ -414,7 +413,7 @@ public class Lua_ThumbnailTileRenderer : SLua.LuaObject
 		{
 			ThumbnailTileRenderer self = (ThumbnailTileRenderer)SLua.LuaObject.checkSelf(l);
 			UnityEngine.Vector3 v = default(UnityEngine.Vector3);
-			SLua.LuaObject.checkType(l, 2, ref v);
+			SLua.LuaObject.checkType(l, 2, out v);
 			self.OffsetPos = v;
 			SLua.LuaObject.pushValue(l, true);
 			return 1;
@@ -516,7 +515,7 @@ public class Lua_ThumbnailTileRenderer : SLua.LuaObject
 		{
 			ThumbnailTileRenderer self = (ThumbnailTileRenderer)SLua.LuaObject.checkSelf(l);
 			UnityEngine.Vector4 v = default(UnityEngine.Vector4);
-			SLua.LuaObject.checkType(l, 2, ref v);
+			SLua.LuaObject.checkType(l, 2, out v);
 			self.UVRect = v;
 			SLua.LuaObject.pushValue(l, true);
 			return 1;

@@ -291,14 +291,14 @@ public class MainCityTomSoldier : WAnimationRolePic
     }
 
     /// <summary>
-    /// path needs at least one point because path[0] is the start. isloop true patrols with Move,
-    /// and false walks once with CollectAnim.
+    /// path[0] is the start; with an empty path the soldier stands at the origin. isloop true
+    /// patrols with Move, and false walks once with CollectAnim.
     /// </summary>
     public static MainCityTomSoldier CreateOne(float scale, Vector3[] path, int fps, int forcedir,  bool isRandomFrame, bool isloop, int actionIndex, string atlasName, params string[] actions)
     {
         MainCityTomSoldier res = GetOne();
         res.atlasName = atlasName;
-        res.SetStatus(Vector3.one * scale, path[0], fps, true, actionIndex);
+        res.SetStatus(Vector3.one * scale, path.Length > 0 ? path[0] : Vector3.zero, fps, true, actionIndex);
 
         AddSprite(res);
         res.soldier = res;

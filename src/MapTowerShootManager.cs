@@ -122,11 +122,11 @@ public class MapTowerShootManager : MonoBehaviour {
     }
 
     /// <summary>
-    /// Fortress i uses effect slot i, which assumes no more than four fortresses.
+    /// Fortress i uses effect slot i, so only the first four fortresses show the effect.
     /// </summary>
     IEnumerator YieldFortressAttack() {
         if (fortresses.Count > 0) {
-            for (int i = 0; i < fortresses.Count; i++) {
+            for (int i = 0; i < fortresses.Count && i < fortressAttackObjs.Count; i++) {
                 // The effect is turned off, left for a frame, then turned on again, so its
                 // enable-time behaviour reruns at the new position.
                 fortressAttackObjs[i].gameObject.SetActive(false);
@@ -146,7 +146,7 @@ public class MapTowerShootManager : MonoBehaviour {
         if (towers.Count > 0) {
             var allTowers = Hugula.Utils.ListPool<GameObject>.Get();
             int index = 0;
-            for (int i = 0; i < towers.Count; i++) {
+            for (int i = 0; i < towers.Count && index < towerAttackObjs.Count; i++) {
                 // Repeated towers are skipped so each distinct tower takes one slot. index counts
                 // the slots used, up to four.
                 if (allTowers.IndexOf(towers[i]) == -1) {

@@ -147,6 +147,7 @@ public class Marchingline : MonoBehaviour {
         end3D = end;
         totalDistance = Vector3.Distance(start, end);
         dir3D = (end3D - start3D).normalized;
+        dir2D = TMathf.V3t2(dir3D);
         this.moveDatas = moveDatas;
         moveIndex = 0;
     }
@@ -236,12 +237,12 @@ public class Marchingline : MonoBehaviour {
     }
 
     /// <summary>
-    /// Below Middle LOD this runs only every third frame. dt is measured from prevTime, so the
+    /// Below Mid LOD this runs only every third frame. dt is measured from prevTime, so the
     /// skipped frames' time is still applied.
     /// </summary>
     void Update()
     {
-        if (Time.frameCount % 3 != 0 && LODCtrl.level < LODLevel.Middle)
+        if (Time.frameCount % 3 != 0 && LODCtrl.level < LODLevel.Mid)
         {
             return;
         }

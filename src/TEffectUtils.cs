@@ -169,9 +169,9 @@ public class TEffectUtils
       start = count;
       count = list.Count;
       ApplyShadowZeroAlloc(list, color, start, list.Count, -x, -y);
-      // At LOD level M or higher, four axis-aligned offsets are added to fill the gaps between the
+      // At LOD level Mid or higher, four axis-aligned offsets are added to fill the gaps between the
       // diagonals.
-      if (LODCtrl.level >= LODCtrl.Level.M)
+      if (LODCtrl.level >= LODLevel.Mid)
       {
         start = count;
         count = list.Count;

@@ -52,8 +52,8 @@ public class TerrainSprite
         o.transform.SetParent(parent.transform, true);
         transform = o.transform;
 
-        // At Lowest LOD, trees stays null; SetTreeActive and Reload check for that.
-        if (LODCtrl.level > LODLevel.Lowest)
+        // At Low LOD, trees stays null; SetTreeActive and Reload check for that.
+        if (LODCtrl.level > LODLevel.Low)
         {
             GameObject tree = new GameObject("tree");
             trees = tree.AddComponent<WorldMapTreeRenderer>();
@@ -152,7 +152,7 @@ public class TerrainSprite
         group.priority = 0x7fffffff;
         group.onComplete = CheckLoadCount;
         group.Enqueue(LoadMesh());
-        if (LODCtrl.level > LODLevel.Lowest)
+        if (LODCtrl.level > LODLevel.Low)
         {
             group.Enqueue(LoadTree());
         }

@@ -622,7 +622,7 @@ public class TomRenderer : MonoBehaviour
 				shadowRenerer.AddChild(shadow, index);
 			}
 		}
-
+		ResetChildrenInfo();
 	}
 	public virtual bool RemoveChild(TomSprite child)
 	{
@@ -646,6 +646,7 @@ public class TomRenderer : MonoBehaviour
 				shadowRenerer.RemoveChild(child[i].shadow);
 			}
 		}
+		ResetChildrenInfo();
 		return b;
 	}
 	public virtual void Clear()

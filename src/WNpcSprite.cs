@@ -1,6 +1,5 @@
 using UnityEngine;
 using Hugula;
-using DG.Tweening;
 
 [SLua.CustomLuaClass]
 /// <summary>
@@ -100,6 +99,7 @@ public class WNpcSprite : WBossSoldier
         WWorldMapSoldier.AddSprite(ins);
         ins.Play(actions);
         ins.path = path;
+        ins.speed = speed;
         ins.CreateTweenAnim(offset);
         return ins;
     }

@@ -58,9 +58,19 @@ namespace UnityEngine
 			return m_GameObject.GetComponentInChildren<T>();
 		}
 
+		public T GetComponentInChildren<T>(bool includeInactive)
+		{
+			return m_GameObject.GetComponentInChildren<T>(includeInactive);
+		}
+
 		public T[] GetComponentsInChildren<T>()
 		{
 			return m_GameObject.GetComponentsInChildren<T>(false);
+		}
+
+		public T[] GetComponentsInChildren<T>(bool includeInactive)
+		{
+			return m_GameObject.GetComponentsInChildren<T>(includeInactive);
 		}
 
 		public T GetComponentInParent<T>()

@@ -37,7 +37,7 @@ namespace UnityEngine
 				deltaTime = 0f;
 			}
 			Time.frameCount = Time.frameCount + 1;
-			Time.deltaTime = deltaTime;
+			Time.deltaTime = deltaTime * Time.timeScale;
 			s_Time += Time.deltaTime;
 			Time.time = (float)s_Time;
 			s_Realtime += deltaTime;
@@ -94,6 +94,7 @@ namespace UnityEngine
 			Time.deltaTime = 0f;
 			Time.time = 0f;
 			Time.realtimeSinceStartup = 0f;
+			Time.timeScale = 1f;
 			quitRequested = false;
 		}
 

@@ -201,6 +201,11 @@ namespace UnityEngine
 			return FindInChildren<T>(this, false);
 		}
 
+		public T GetComponentInChildren<T>(bool includeInactive)
+		{
+			return FindInChildren<T>(this, includeInactive);
+		}
+
 		static T FindInChildren<T>(GameObject go, bool includeInactive)
 		{
 			if (!includeInactive && !go.activeInHierarchy)

@@ -11,5 +11,8 @@ namespace UnityEngine
 		public static float realtimeSinceStartup { get; internal set; }
 
 		public static int frameCount { get; internal set; }
+
+		// Scales deltaTime and time (so WaitForSeconds too); 0 pauses them. realtimeSinceStartup is not scaled.
+		public static float timeScale { get; set; } = 1f;
 	}
 }

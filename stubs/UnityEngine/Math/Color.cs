@@ -36,6 +36,12 @@ namespace UnityEngine
 			return new Color(a.r * b, a.g * b, a.b * b, a.a * b);
 		}
 
+		/// <summary>Channel by channel product (tinting).</summary>
+		public static Color operator *(Color a, Color b)
+		{
+			return new Color(a.r * b.r, a.g * b.g, a.b * b.b, a.a * b.a);
+		}
+
 		public static Color operator /(Color a, float b)
 		{
 			return new Color(a.r / b, a.g / b, a.b / b, a.a / b);

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine): Renderer, MeshRenderer and MeshFilter as plain holders; nothing is drawn.
+// Stand-in for the Unity engine (UnityEngine): Renderer, MeshRenderer, SpriteRenderer and MeshFilter as plain holders; nothing is drawn.
 
 namespace UnityEngine
 {
@@ -111,6 +111,11 @@ namespace UnityEngine
 
 	public class MeshRenderer : Renderer
 	{
+	}
+
+	public sealed class SpriteRenderer : Renderer
+	{
+		public Color color = Color.white;
 	}
 
 	/// <summary>mesh gives this filter's own copy of a shared mesh on first read, as in Unity.</summary>

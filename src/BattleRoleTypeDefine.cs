@@ -1,0 +1,5 @@
+public enum BattleRoleTypeDefine
+{
+    Soldier,
+    Hero,
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// The hero actions that BattleHeroEffectManager plays effects for.
+/// </summary>
+public enum HeroActionDefine
+{
+    Attack,
+    Skill,
+}

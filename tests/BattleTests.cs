@@ -1,0 +1,16 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+public class BattleTests : IDisposable
+{
+    public BattleTests()
+    {
+        EngineLoop.Reset();
+    }
+
+    public void Dispose()
+    {
+        EngineLoop.Reset();
+    }
+}

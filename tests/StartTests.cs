@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using Hugula;
+using SLua;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The start: the boot scene's PlayMovie hands on to LoadingFirst, which starts PLua and runs the
+/// entry script from the streaming assets.
+/// </summary>
+public class StartTests : IDisposable
+{
+	readonly string assets = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
+
+	public StartTests()
+	{
+		EngineLoop.Reset();
+		LoadingFirst.errorMsg = null;
+		Directory.CreateDirectory(assets);
+		Application.streamingAssetsPath = assets;
+	}
+
+	public void Dispose()
+	{
+		EngineLoop.Reset();
+		LoadingFirst.errorMsg = null;
+		Directory.Delete(assets, true);
+	}
+
+	static void Boot(int frames)
+	{
+		GameObject boot = new GameObject("Boot");
+		LoadingFirst loading = boot.AddComponent<LoadingFirst>();
+		loading.enabled = false;
+		boot.AddComponent<PlayMovie>()._begin = loading;
+		for (int i = 0; i < frames; i++)
+		{
+			EngineLoop.Tick();
+		}
+	}
+
+	[Fact]
+	public void BootSceneRunsTheEntryScriptThroughLoadingFirstAndPLua()
+	{
+		File.WriteAllText(Path.Combine(assets, "main.lua"), "started = (started or 0) + 1");
+		Boot(3);
+		Assert.Null(LoadingFirst.errorMsg);
+		Assert.Equal(1.0, PLua.instance.luaSvr.doString("return started"));
+		Assert.NotNull(PLua.coroutine);
+	}
+
+	[Fact]
+	public void AMissingOrFailingEntryScriptSetsTheFirstLoadError()
+	{
+		Boot(3);
+		Assert.Contains("main.lua", LoadingFirst.errorMsg);
+
+		EngineLoop.Reset();
+		LoadingFirst.errorMsg = null;
+		File.WriteAllText(Path.Combine(assets, "main.lua"), "error('boom')");
+		Boot(3);
+		Assert.Contains("boom", LoadingFirst.errorMsg);
+	}
+
+	[Fact]
+	public void ScriptsReachPLuaThroughItsBindingAndAWrongArgumentIsALuaError()
+	{
+		File.WriteAllText(Path.Combine(assets, "main.lua"), "");
+		Boot(3);
+		LuaSvr svr = PLua.instance.luaSvr;
+		Lua_Hugula_PLua.reg(svr.luaState);
+		Assert.Equal("main", svr.doString("return Hugula.PLua.instance.enterLua"));
+		svr.doString("Hugula.PLua.instance.enterLua = 'other'");
+		Assert.Equal("other", PLua.instance.enterLua);
+		Assert.Same(PLua.instance, svr.doString("return Hugula.PLua.instance"));
+		LuaException e = Assert.Throws<LuaException>(() => svr.doString("Hugula.PLua.instance.enterLua = {}"));
+		Assert.Contains("string", e.Message);
+		Assert.Equal(true, svr.doString("return not pcall(Hugula.PLua.instance.DoMain, Hugula.PLua.instance)"));
+	}
+}
