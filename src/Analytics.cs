@@ -9,9 +9,11 @@ public class Analytics
 {
 
     /// <summary>
-    /// Indexed by progress, so progress outside 0..8 throws IndexOutOfRangeException.
+    /// Indexed by progress in tenths (3 is 30%, as PReport's marks; 0 has no token), so progress
+    /// outside 0..8 throws IndexOutOfRangeException.
     /// </summary>
-    private static string[] OBBDowns = new string[9];
+    private static string[] OBBDowns = new string[9] { null, AdjustProxy.OBBDown_10, AdjustProxy.OBBDown_20, AdjustProxy.OBBDown_30,
+        AdjustProxy.OBBDown_40, AdjustProxy.OBBDown_50, AdjustProxy.OBBDown_60, AdjustProxy.OBBDown_70, AdjustProxy.OBBDown_80 };
 
     public static void StartCG()
     {

@@ -1,12 +1,13 @@
 using SLua;
 
 /// <summary>
-/// One camp of the log. currentShould is the round the scene should show now: the kinds form up
-/// with its showNum when the battle starts, and roles may die while more of them are alive than it
-/// names. The script moves the camp to a later round by setting a new currentShould.
+/// One camp of the log: its rounds in order, the first being the troops the kinds form up with.
+/// currentShould is the round the scene should show now; the log moves it through rounds as the
+/// replay goes on, and roles may die while more of them are alive than it names.
 /// </summary>
 [CustomLuaClass]
 public class BattleAllRoundData
 {
+    public BattleRoundData[] rounds;
     public BattleRoundData currentShould;
 }

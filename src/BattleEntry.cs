@@ -7,8 +7,8 @@ using System.Collections;
 /// <summary>
 /// Plays a battle log in the battle scene. Play forms up both camps from the log, lets them walk
 /// in for joinTime, sets them on each other and runs the log once a frame until it ends; then the
-/// roles the log lets die are killed, the camp winId names shows its win, and onDone is called
-/// with winId. Set as instance in Awake and cleared in OnDestroy.
+/// log shows its last rounds, the roles it lets die are killed, the camp winId names shows its
+/// win, and onDone is called with winId. Set as instance in Awake and cleared in OnDestroy.
 /// </summary>
 [CustomLuaClass]
 public class BattleEntry : MonoBehaviour
@@ -113,6 +113,7 @@ public class BattleEntry : MonoBehaviour
             return;
         }
         isPlaying = false;
+        logData.End();
         if (isPause)
         {
             PauseBattle();

@@ -5,7 +5,9 @@ using System;
 /// <summary>
 /// A battle report to replay. camps is indexed by camp, winId names the winning camp, and the
 /// replay lasts totalTime seconds. The skills are raised in their order, spread evenly over
-/// totalTime: with two soldier skills and a totalTime of 9, at 3 s and 6 s.
+/// totalTime: with two soldier skills and a totalTime of 9, at 3 s and 6 s. Each camp's rounds
+/// share totalTime evenly too: with three rounds and a totalTime of 9, the second is shown from
+/// 3 s and the last from 6 s.
 /// </summary>
 [CustomLuaClass]
 public class BattleLogData
@@ -23,12 +25,13 @@ public class BattleLogData
     int[][] aliveNum;
 
     /// <summary>
-    /// Rewinds the log: the clock goes back to 0, every skill may be raised again, and the alive
-    /// counts are taken from each camp's currentShould.
+    /// Rewinds the log: the clock goes back to 0, every skill may be raised again, each camp shows
+    /// its first round, and the alive counts are taken from it.
     /// </summary>
     public void Start()
     {
         time = 0;
+        ShowRounds();
         for (int i = 0; i < soldier_skills.Length; i++)
         {
             soldier_skills[i].isUsing = false;
@@ -50,12 +53,13 @@ public class BattleLogData
     }
 
     /// <summary>
-    /// Called once a frame. Advances the clock, raises the skills that are due, and returns true
-    /// once totalTime is reached.
+    /// Called once a frame. Advances the clock, shows the rounds that are due, raises the skills
+    /// that are due, and returns true once totalTime is reached.
     /// </summary>
     public bool Update()
     {
         time += Time.deltaTime;
+        ShowRounds();
         for (int i = 0; i < soldier_skills.Length; i++)
         {
             BattleSoldierSkillData skill = soldier_skills[i];
@@ -81,6 +85,25 @@ public class BattleLogData
             }
         }
         return time >= totalTime;
+    }
+
+    /// <summary>
+    /// Moves the clock to totalTime, so each camp shows its last round. No skill is raised.
+    /// </summary>
+    internal void End()
+    {
+        time = totalTime;
+        ShowRounds();
+    }
+
+    void ShowRounds()
+    {
+        for (int i = 0; i < camps.Length; i++)
+        {
+            BattleRoundData[] rounds = camps[i].rounds;
+            int index = time >= totalTime ? rounds.Length - 1 : (int)(time / totalTime * rounds.Length);
+            camps[i].currentShould = rounds[index];
+        }
     }
 
     float GetSkillTime(int index, int count)

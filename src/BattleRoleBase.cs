@@ -350,7 +350,8 @@ public class BattleRoleBase
         {
             return;
         }
-        MapRemove(prevKey);
+        if (prevKey != 0)
+            MapRemove(prevKey);
         parent.SelfSoldierDeath(this);
         isDeath = true;
         StopCoroutine(AICoroutine);
@@ -407,8 +408,8 @@ public class BattleRoleBase
             {
                 // Gravity is 7000 units/s².
                 speedY -= 7000 * Time.deltaTime;
-                // Drift follows the attacker's moveDir at sop units per second.
-                localPosition += sop * Time.deltaTime * from.moveDir;
+                // Drift follows dieDir at sop units per second.
+                localPosition += sop * Time.deltaTime * dieDir;
                 localPosition += new Vector3(0, speedY * Time.deltaTime, 0);
                 // Ground contact is counted below -50, and y is then snapped back to 0.
                 if (localPosition.y < -50)

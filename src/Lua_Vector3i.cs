@@ -40,7 +40,7 @@ public class Lua_Vector3i : SLua.LuaObject
 				pushValue(l,(Vector3)o);
 				return 2;
 			}
-			else if(argc==0){
+			else if(argc==1){
 				o=new Vector3i();
 				pushValue(l,true);
 				pushObject(l,o);

@@ -65,7 +65,7 @@ public class NativeExtensionPlugin : NativeExtension
             sb.Append("\"" + AccessToken.CurrentAccessToken.TokenString.ToString() + "\"");
             sb.Append(",\"msg\":\"\",\"loginAccount\":0,\"userId\":");
             sb.Append("\"" + AccessToken.CurrentAccessToken.UserId + "\",\"expiration_timestamp\":");
-            sb.Append("\"" + AccessToken.CurrentAccessToken.ExpirationTime.Second + "\"");
+            sb.Append("\"" + ((DateTimeOffset)AccessToken.CurrentAccessToken.ExpirationTime).ToUnixTimeSeconds() + "\"");
             sb.Append("}}");
         }
         else
@@ -155,9 +155,7 @@ public class NativeExtensionPlugin : NativeExtension
                 Unbind(int.Parse((string)args[0]), (LuaFunction)args[1]);
                 break;
             case "Pay":
-                // Index 10 is read as the callback, so the script must pass at least eleven
-                // arguments.
-                Pay((string)args[0], (string)args[1], (string)args[2], (string)args[3], (string)args[4], (string)args[5], (string)args[6], (string)args[7], (string)args[8], (LuaFunction)args[10]);
+                Pay((string)args[0], (string)args[1], (string)args[2], (string)args[3], (string)args[4], (string)args[5], (string)args[6], (string)args[7], (string)args[8], (LuaFunction)args[9]);
                 break;
 
             case "Report":

@@ -24,8 +24,13 @@ public class SQLThreadExecuteWorkItem : ThreadWorkItem
 
     public void Work(System.Object arg)
     {
-        // SyncExecute swallows errors, so suc still runs after a failed statement.
-        sqlite.SyncExecute(sql, parms);
+        // SyncExecute does not throw; its failure message is read under the lock, before another
+        // call can replace it. suc still runs after a failed statement.
+        lock (SQLite.Locker)
+        {
+            sqlite.SyncExecute(sql, parms);
+            error = sqlite.error;
+        }
     }
 
     public void Finish()

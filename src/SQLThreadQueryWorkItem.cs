@@ -25,8 +25,13 @@ public class SQLThreadQueryWorkItem : ThreadWorkItem
 
     public void Work(System.Object arg)
     {
-        // Failures do not throw here. SyncQuery logs them and returns a possibly partial array.
-        res = sqlite.SyncQuery(sql, parms);
+        // Failures do not throw here. SyncQuery logs them, leaves the message in sqlite.error (read
+        // under the lock, before another call can replace it) and returns a possibly partial array.
+        lock (SQLite.Locker)
+        {
+            res = sqlite.SyncQuery(sql, parms);
+            error = sqlite.error;
+        }
     }
 
     public void Finish()

@@ -15,6 +15,8 @@ public class SQLite : ThreadWorkItem
     public static object Locker = new object();
     private SqliteConnection DBConnection;
     private SqliteCommand DBCommand;
+    // The failure message of the last sync call, or null; the async work items pass it to err.
+    public string error;
 
     public SQLite()
     {
@@ -65,6 +67,7 @@ public class SQLite : ThreadWorkItem
         {
             try
             {
+                error = null;
                 DBCommand.CommandText = sql;
                 DBCommand.Parameters.Clear();
                 // Arguments bind by position as @a0, @a1, …, so the SQL must use those names.
@@ -72,11 +75,12 @@ public class SQLite : ThreadWorkItem
                 {
                     DBCommand.Parameters.Add(new SqliteParameter("@a" + i, args[i]));
                 }
-                // Errors are swallowed, and the caller gets no signal of failure.
+                // Errors are not thrown: the message is left in error.
                 DBCommand.ExecuteNonQuery();
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                error = e.Message;
             }
         }
     }
@@ -100,6 +104,7 @@ public class SQLite : ThreadWorkItem
             List<System.Object> res = new List<System.Object>();
             try
             {
+                error = null;
                 DBCommand.CommandText = sql;
                 DBCommand.Parameters.Clear();
                 for (int i = 0; i < args.Length; i++)
@@ -123,6 +128,7 @@ public class SQLite : ThreadWorkItem
                         if (typeof(DBNull) == _val.GetType())
                         {
                             roweCount--;
+                            res.RemoveRange(res.Count - i, i);
                             break;
                         }
                         res.Add(_val);
@@ -138,6 +144,7 @@ public class SQLite : ThreadWorkItem
             {
                 // On error the array holds whatever was collected so far, possibly without the row
                 // count.
+                error = e.Message;
                 Debug.LogError(e.ToString());
             }
             return res.ToArray();

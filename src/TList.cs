@@ -173,7 +173,7 @@ public class TList : TScroller
 				} else if (index - 1 >= 0) {
 					ChildSelect(datas[index - 1].id);
 				} else {
-					ChildSelect(-1);
+					selectId = -1;
 				}
 			}
 			HandleChangeData(index, datas.Count);

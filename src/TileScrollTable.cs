@@ -156,7 +156,7 @@ public class TileScrollTable : MonoBehaviour
         {
             Debug.LogWarning(obj.name + "没有设置自动排列和高度自动计算的组件,已自动添加TiledGridLayOut");
             Debug.LogWarning("，并将边距和间距设置为5，如果要自己控制距离，则自己添加TiledGridLayOut组件！");
-            tgo = this.gameObject.AddComponent<TiledGridLayOut>();
+            tgo = obj.AddComponent<TiledGridLayOut>();
             tgo.offset = 5 * Vector2.one;
             tgo.padding.left = 5;
             tgo.padding.right = 5;

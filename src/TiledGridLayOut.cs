@@ -238,7 +238,7 @@ public class TiledGridLayOut : UIBehaviour, ILayoutElement, ILayoutGroup, ILayou
                 float sTemp = trans.rect.width;
                 if (width < sTemp)
                 {
-                    maxIndex = i;
+                    maxIndex = lines.size;
                     width = sTemp;
                 }
                 lines.Add(trans);//it keeps a list.  //保存一行
@@ -310,7 +310,7 @@ public class TiledGridLayOut : UIBehaviour, ILayoutElement, ILayoutGroup, ILayou
                 float sTemp = trans.rect.height;
                 if (height < sTemp)
                 {
-                    maxIndex = i;
+                    maxIndex = lines.size;
                     height = sTemp;
                 }
                 lines.Add(trans);//it keeps a list.  //保存一行

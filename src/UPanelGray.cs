@@ -37,7 +37,7 @@ public class UPanelGray : MonoBehaviour
 
         _listRend.Clear();
         InitUIList(_target);
-        SetGray(_isGray);
+        if (_isGray) { _isGray = false; SetGray(true); }
     }
 
     public void AddGraphic(Graphic rend)

@@ -12,12 +12,17 @@ public class ReportServer : IDisposable
 	readonly TcpListener m_Listener;
 	readonly List<Dictionary<string, string>> m_Forms = new List<Dictionary<string, string>>();
 
-	/// <summary>Listens on 127.0.0.1 at the port given.</summary>
+	/// <summary>Listens on 127.0.0.1 at the port given, or on a free port chosen now for 0.</summary>
 	public ReportServer(int port)
 	{
 		m_Listener = new TcpListener(IPAddress.Loopback, port);
 		m_Listener.Start();
 		new Thread(Accept) { IsBackground = true }.Start();
+	}
+
+	public int port
+	{
+		get { return ((IPEndPoint)m_Listener.LocalEndpoint).Port; }
 	}
 
 	/// <summary>When true, every request is answered 500 (the upload fails); otherwise 200.</summary>

@@ -542,6 +542,7 @@ end
 				case TypeCode.UInt32:
 				case TypeCode.Int64:
 				case TypeCode.UInt64:
+				case TypeCode.Char:
 				case TypeCode.Single:
 				case TypeCode.Double:
 				case TypeCode.Decimal:
@@ -586,6 +587,8 @@ end
 						return (uint)v;
 					case TypeCode.UInt64:
 						return (ulong)v;
+					case TypeCode.Char:
+						return (char)v;
 					default:
 						return v;
 				}
