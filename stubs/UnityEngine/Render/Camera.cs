@@ -115,7 +115,7 @@ namespace UnityEngine
 		public Vector3 WorldToViewportPoint(Vector3 position)
 		{
 			Transform t = transform;
-			Vector3 local = RenderMath.InverseRotate(t.rotation, position - t.position);
+			Vector3 local = new Quaternion(-t.rotation.x, -t.rotation.y, -t.rotation.z, t.rotation.w) * (position - t.position);
 			float halfW, halfH;
 			HalfExtents(local.z, out halfW, out halfH);
 			float vx = halfW != 0f ? 0.5f + local.x / (2f * halfW) : 0.5f;
@@ -129,7 +129,7 @@ namespace UnityEngine
 			float halfW, halfH;
 			HalfExtents(position.z, out halfW, out halfH);
 			Vector3 local = new Vector3((position.x - 0.5f) * 2f * halfW, (position.y - 0.5f) * 2f * halfH, position.z);
-			return t.position + RenderMath.Rotate(t.rotation, local);
+			return t.position + t.rotation * local;
 		}
 
 		public Vector3 WorldToScreenPoint(Vector3 position)
@@ -159,36 +159,13 @@ namespace UnityEngine
 		{
 			Vector3 start = ViewportToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
 			Transform t = transform;
-			Vector3 dir = orthographic ? RenderMath.Rotate(t.rotation, Vector3.forward) : start - t.position;
+			Vector3 dir = orthographic ? t.rotation * Vector3.forward : start - t.position;
 			return new Ray(start, dir);
 		}
 
 		public Ray ScreenPointToRay(Vector3 position)
 		{
 			return ViewportPointToRay(ScreenToViewportPoint(position));
-		}
-	}
-
-	/// <summary>Small vector helpers used by the render stand-ins.</summary>
-	static class RenderMath
-	{
-		/// <summary>q * v.</summary>
-		public static Vector3 Rotate(Quaternion q, Vector3 v)
-		{
-			// v + 2w(u x v) + 2u x (u x v), u = (x, y, z)
-			float tx = 2f * (q.y * v.z - q.z * v.y);
-			float ty = 2f * (q.z * v.x - q.x * v.z);
-			float tz = 2f * (q.x * v.y - q.y * v.x);
-			return new Vector3(
-				v.x + q.w * tx + (q.y * tz - q.z * ty),
-				v.y + q.w * ty + (q.z * tx - q.x * tz),
-				v.z + q.w * tz + (q.x * ty - q.y * tx));
-		}
-
-		/// <summary>Inverse(q) * v for a unit quaternion.</summary>
-		public static Vector3 InverseRotate(Quaternion q, Vector3 v)
-		{
-			return Rotate(new Quaternion(-q.x, -q.y, -q.z, q.w), v);
 		}
 	}
 }
