@@ -78,4 +78,40 @@ public class StartTests : IDisposable
 		Assert.Contains("string", e.Message);
 		Assert.Equal(true, svr.doString("return not pcall(Hugula.PLua.instance.DoMain, Hugula.PLua.instance)"));
 	}
+
+	/// <summary>
+	/// The start registers every binder of BindCustom, so an entry script reaches the game's classes
+	/// through each kind of binding with no reg of its own.
+	/// </summary>
+	[Fact]
+	public void TheEntryScriptReachesEveryKindOfBindingAfterTheStart()
+	{
+		File.WriteAllText(Path.Combine(assets, "main.lua"), @"
+			local v = Vector3i()
+			local list = System.Collections.Generic.List_1_int(16)
+			results = table.concat({tostring(v.x), list.Capacity, DateTimeUtil.ToTimeStamp('1970-01-02 00:00:00'),
+				Hugula.PLua.instance.enterLua, tostring(Hugula.ReferGameObjects ~= nil)}, ',')
+			button = function(btn)
+				btn.interactableChanged = function(on) changed = tostring(on) end
+			end
+			ok, err = pcall(DateTimeUtil.ToTimeStamp, {})");
+		Boot(3);
+		Assert.Null(LoadingFirst.errorMsg);
+		LuaSvr svr = PLua.instance.luaSvr;
+		Assert.Equal("0,16,86400,main,true", svr.doString("return results"));
+
+		// An instance member inherited through the parent's table: TListItem's id on a clickable item.
+		TListItemClickable item = new GameObject("item").AddComponent<TListItemClickable>();
+		((LuaFunction)svr.doString("return function(it) it.id = 7 end")).call(item);
+		Assert.Equal(7, item.id);
+
+		// A delegate set from Lua and raised by C#.
+		TButton btn = new GameObject("btn").AddComponent<TButton>();
+		((LuaFunction)svr.doString("return button")).call(btn);
+		btn.interactable = false;
+		Assert.Equal("false", svr.doString("return changed"));
+
+		Assert.Equal(false, svr.doString("return ok"));
+		Assert.Contains("String expected, got table", (string)svr.doString("return tostring(err)"));
+	}
 }
