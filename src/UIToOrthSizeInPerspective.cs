@@ -6,7 +6,7 @@ using SLua;
 /// </summary>
 [RequireComponent(typeof(Camera))]
 [CustomLuaClass]//lua中调用的类
-public partial class UIToOrthSizeInPerspective : MonoBehaviour
+public class UIToOrthSizeInPerspective : MonoBehaviour
 {
     [Header("Required")]
     public Camera UICamera;

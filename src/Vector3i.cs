@@ -3,7 +3,8 @@ using SLua;
 
 /// <summary>
 /// An integer 3D cell position. Convert rounds a float position to the nearest cell, and the cast
-/// to Vector3 gives the cell's position back. directions holds the six neighbour steps.
+/// to Vector3 gives the cell's position back (the cast from Vector3 rounds as Convert does).
+/// directions holds the six neighbour steps.
 /// </summary>
 [CustomLuaClass]
 public struct Vector3i
@@ -92,5 +93,10 @@ public struct Vector3i
     public static explicit operator Vector3(Vector3i v)
     {
         return new Vector3(v.x, v.y, v.z);
+    }
+
+    public static explicit operator Vector3i(Vector3 v)
+    {
+        return Convert(v);
     }
 }

@@ -7,7 +7,7 @@ using SLua;
 /// replays the array.
 /// </summary>
 [CustomLuaClass]
-public class WAnimationRolePic : TomAnimationSprite
+public class WAnimationRolePic : TomAnimationSprite, WAnimationRoleInterface
 {
     /// <summary>
     /// The slot of actions that IPlay replaces; -1 means there is none.

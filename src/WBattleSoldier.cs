@@ -4,11 +4,11 @@ using UnityEngine;
 /// The sprite a BattleSoldier drives. Its actions are kind name, camp and action, so the atlas of
 /// the kind holds for example "bubing/0/Run" for the attackers' running foot soldiers.
 /// </summary>
-public class WBattleSoldier : WAnimationRolePic, WAnimationRoleInterface
+public class WBattleSoldier : WAnimationRolePic
 {
     public BattleSoldier ctrl;
 
-    public WBattleSoldier() : base(Color.white)
+    public WBattleSoldier() : base(Color.black)
     {
     }
 

@@ -152,11 +152,16 @@ public class BattleTests : IDisposable
         List<BattleRoleBase> roles = Soldiers(entry);
         Assert.Equal(12, roles.Count);
         Vector3 start = roles[0].localPosition;
+        // Camp 1's archers take the skill at 2 s: a green flash from their black rest.
+        WBattleSoldier[] archers = roles.Where(r => (int)r.camp == 1 && (int)r.kind == 2).Select(r => (WBattleSoldier)r.sprite).ToArray();
+        Assert.All(archers, a => Assert.Equal(Color.black, a.colors[0]));
+        bool flashed = false;
         int frames = 0;
         while (svr.doString("return won") == null && frames < 300)
         {
             EngineLoop.Tick();
             frames++;
+            flashed |= archers.Any(a => a.colors[0].Equals(new Color(0, 1, 0, 1)));
             // Until 2.67 s the second round shows: camp 0 may lose 2 Bu and 1 Qi, camp 1 nothing.
             if (frames == 79)
             {
@@ -174,6 +179,8 @@ public class BattleTests : IDisposable
         Assert.InRange(frames, 119, 121);
         Assert.Equal(1.0, svr.doString("return won"));
         Assert.Equal(2.0, svr.doString("return skilled"));
+        Assert.True(flashed);
+        Assert.Equal(Color.black, archers.First(a => !a.ctrl.isDeath).colors[0]);
         Assert.NotEqual(start.z, roles[0].localPosition.z);
         Assert.Equal(new[] { 0, 0, 0, 0 }, Alive(roles, 0));
         Assert.Equal(new[] { 3, 0, 1, 0 }, Alive(roles, 1));

@@ -493,6 +493,12 @@ public class MapTests : IDisposable
 		Ticks(30);
 		Assert.Equal(5d, svr.doString("return done"));
 		Assert.Equal(0, renderers.childCount);
+
+		// A city sprite joins a role group from Lua and stands at the group's position plus its offset.
+		Lua_CRoleGroup.reg(svr.luaState);
+		MainCityTomNpc npc = (MainCityTomNpc)Call(svr, "function(m, o) return m:CreateNpc(1, 'road', 10, 0.05, o, 1, 'Soldier', nil, 'bubing', 'Walk') end", m, Vector3.zero);
+		Call(svr, "function(n, o, p) local g = CRoleGroup() g:AddRole(n, o) g.position = p end", npc, new Vector3(1, 0, 0), new Vector3(2, 0, 3));
+		Assert.Equal(new Vector3(3, 0, 3), npc.localPosition);
 	}
 
 	[Fact]

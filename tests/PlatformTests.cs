@@ -77,20 +77,10 @@ public class PlatformTests : IDisposable
 		return Adjust.trackedEvents.Skip(from).Select(e => e.eventToken).ToArray();
 	}
 
-	static AppDataDecomper Boot()
+	/// <summary>The host's boot scene, given the app package.</summary>
+	AppDataDecomper Boot(string package)
 	{
-		GameObject panel = new GameObject("Decomper");
-		AppDataDecomper decomper = panel.AddComponent<AppDataDecomper>();
-		decomper.enabled = false;
-		decomper.lb = new GameObject("Tips").AddComponent<Text>();
-		decomper.slider = new GameObject("Progress").AddComponent<Slider>();
-		decomper.progress1 = new GameObject("Progress1");
-		GameObject boot = new GameObject("Boot");
-		LoadingFirst loading = boot.AddComponent<LoadingFirst>();
-		loading.enabled = false;
-		loading.decomper = decomper;
-		boot.AddComponent<PlayMovie>()._begin = loading;
-		return decomper;
+		return Program.Boot(assets, package).decomper;
 	}
 
 	[Fact]
@@ -104,8 +94,8 @@ public class PlatformTests : IDisposable
 		Process zip = Process.Start(new ProcessStartInfo("7z", "a -bso0 -bsp0 \"" + pkg + "\" .") { WorkingDirectory = files });
 		zip.WaitForExit();
 		Assert.Equal(0, zip.ExitCode);
-		Application.dataPath = Path.Combine(root, "app.apk");
-		using (ZipArchive apk = ZipFile.Open(Application.dataPath, ZipArchiveMode.Create))
+		string package = Path.Combine(root, "app.apk");
+		using (ZipArchive apk = ZipFile.Open(package, ZipArchiveMode.Create))
 		{
 			apk.CreateEntryFromFile(pkg, "assets/pkg.7z");
 		}
@@ -113,7 +103,7 @@ public class PlatformTests : IDisposable
 		File.WriteAllText(Path.Combine(assets, "main.lua"), "started = (started or 0) + 1");
 		int seen = Adjust.trackedEvents.Count;
 
-		AppDataDecomper decomper = Boot();
+		AppDataDecomper decomper = Boot(package);
 		Until(() => PLua.instance != null);
 		Assert.Null(LoadingFirst.errorMsg);
 		Assert.Equal(1.0, PLua.instance.luaSvr.doString("return started"));
@@ -128,7 +118,7 @@ public class PlatformTests : IDisposable
 		EngineLoop.Reset();
 		PLua.instance = null;
 		seen = Adjust.trackedEvents.Count;
-		decomper = Boot();
+		decomper = Boot(package);
 		Until(() => PLua.instance != null);
 		Assert.Equal(1.0, PLua.instance.luaSvr.doString("return started"));
 		Assert.False(decomper.enabled);

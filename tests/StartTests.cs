@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using Hugula;
 using SLua;
 using UnityEngine;
@@ -28,16 +29,21 @@ public class StartTests : IDisposable
 		Directory.Delete(assets, true);
 	}
 
-	static void Boot(int frames)
+	void Boot(int frames)
 	{
-		GameObject boot = new GameObject("Boot");
-		LoadingFirst loading = boot.AddComponent<LoadingFirst>();
-		loading.enabled = false;
-		boot.AddComponent<PlayMovie>()._begin = loading;
+		Program.Boot(assets, null);
 		for (int i = 0; i < frames; i++)
 		{
 			EngineLoop.Tick();
 		}
+	}
+
+	/// <summary>The host's start with no frame count, as the README gives it; it must end by itself.</summary>
+	static int Start(params string[] args)
+	{
+		Task<int> run = Task.Run(() => Program.Main(args));
+		Assert.True(run.Wait(10000), "the start did not end");
+		return run.Result;
 	}
 
 	[Fact]
@@ -51,15 +57,15 @@ public class StartTests : IDisposable
 	}
 
 	[Fact]
-	public void AMissingOrFailingEntryScriptSetsTheFirstLoadError()
+	public void AMissingOrFailingEntryScriptSetsTheFirstLoadErrorAndEndsTheStartWithOne()
 	{
-		Boot(3);
+		Assert.Equal(1, Start(assets));
 		Assert.Contains("main.lua", LoadingFirst.errorMsg);
 
 		EngineLoop.Reset();
 		LoadingFirst.errorMsg = null;
 		File.WriteAllText(Path.Combine(assets, "main.lua"), "error('boom')");
-		Boot(3);
+		Assert.Equal(1, Start(assets));
 		Assert.Contains("boom", LoadingFirst.errorMsg);
 	}
 
@@ -94,7 +100,9 @@ public class StartTests : IDisposable
 			button = function(btn)
 				btn.interactableChanged = function(on) changed = tostring(on) end
 			end
-			ok, err = pcall(DateTimeUtil.ToTimeStamp, {})");
+			ok, err = pcall(DateTimeUtil.ToTimeStamp, {})
+			wait = UnityEngine.WaitForSeconds(0.5)
+			waitOk, waitErr = pcall(UnityEngine.WaitForSeconds, {})");
 		Boot(3);
 		Assert.Null(LoadingFirst.errorMsg);
 		LuaSvr svr = PLua.instance.luaSvr;
@@ -113,5 +121,8 @@ public class StartTests : IDisposable
 
 		Assert.Equal(false, svr.doString("return ok"));
 		Assert.Contains("String expected, got table", (string)svr.doString("return tostring(err)"));
+		Assert.IsType<WaitForSeconds>(svr.doString("return wait"));
+		Assert.Equal(false, svr.doString("return waitOk"));
+		Assert.Contains("expected, got table", (string)svr.doString("return tostring(waitErr)"));
 	}
 }

@@ -271,6 +271,11 @@ public class UiListTests : IDisposable
 		// Line two starts after 5 + 100 + 5, so its 100 wide item is centred at 160.
 		Assert.Equal(new[] { 55f, 55f, 160f, 160f }, cells.Select(c => c.anchoredPosition.x));
 		Assert.Equal(new Vector2(215, 75), ((RectTransform)root.transform).rect.size);
+		// A child added or moved lays the grid out again: line three, then the new child first.
+		var added = (RectTransform)UI("c4", 40, 30, root.transform).transform;
+		Assert.Equal(235f, added.anchoredPosition.x);
+		added.SetSiblingIndex(0);
+		Assert.Equal(new[] { 25f, 100f, 205f }, new[] { added, cells[1], cells[3] }.Select(c => c.anchoredPosition.x));
 
 		// Vertical: lines run left to right and stack downward.
 		var root2 = UI("grid2", 10, 10);
@@ -364,6 +369,9 @@ public class UiListTests : IDisposable
 		var title = UI("title", 200, 40);
 		title.SetActive(false);
 		table.tilePrefab = title.AddComponent<TileScrollItem>();
+		var titleLayout = title.AddComponent<TiledGridLayOut>();
+		titleLayout.offset = 5 * Vector2.one;
+		titleLayout.padding = new RectOffset(5, 5, 40, 5);
 		var detail = UI("detail", 180, 30);
 		detail.SetActive(false);
 		table.detailPrefab = detail.AddComponent<ScrollRectItem>();
@@ -381,8 +389,9 @@ public class UiListTests : IDisposable
 		Call(svr, "a:SetItemActive(true)", titles[0]);
 		Assert.Equal("i1 i2 a b", Log(svr));
 		var details = titles[0].GetComponentsInChildren<ScrollRectItem>(true);
-		// The title's own layout (gaps of 5) puts the two details side by side.
+		// The title prefab's own layout (gaps of 5, 40 at the top) puts the two details side by side.
 		Assert.Equal(185f, details[1].transform.localPosition.x - details[0].transform.localPosition.x, 3);
+		Assert.Equal(-55f, ((RectTransform)details[0].transform).anchoredPosition.y, 3);
 
 		// With one title open at a time, a click closes the others and reports every title.
 		table.canMutliOn = false;
@@ -575,7 +584,7 @@ public class UiListTests : IDisposable
 	}
 
 	[Fact]
-	public void HoverButtonDragsWithTheEventInTheCanvasAndReportsPressure()
+	public void HoverButtonDragsWithThePointerInTheCanvasAndReportsPressure()
 	{
 		Screen.width = 1000;
 		Screen.height = 600;
@@ -594,11 +603,12 @@ public class UiListTests : IDisposable
 		EngineLoop.Tick();
 		Assert.Equal(new[] { 0.625f }, pressures);
 
-		Input.mousePosition = new Vector3(0, 0, 0);
+		Input.mousePosition = new Vector3(700, 400, 0);
 		var drag = Ev(700, 400);
 		Send(go, beginDragHandler, drag);
 		Send(go, dragHandler, drag);
 		Assert.Equal(new Vector2(200, 100), ((RectTransform)go.transform).anchoredPosition);
+		Input.mousePosition = new Vector3(2000, -50, 0);
 		drag.position = new Vector2(2000, -50);
 		Send(go, dragHandler, drag);
 		Assert.Equal(new Vector2(450, -250), ((RectTransform)go.transform).anchoredPosition);

@@ -60,6 +60,9 @@ public class UtilTests : IDisposable
 		Assert.Equal("6 4 2 (-1.0, 0.0, 1.0) (0.0, 0.0, 0.0) true false", svr.doString(@"local d = Vector3i.directions
 			return #d .. ' ' .. Vector3i.DistanceSquared(d[1], d[2]) .. ' ' .. d[3]:DistanceSquared(d[5]) .. ' ' ..
 				tostring(d[1] + d[4]) .. ' ' .. tostring(Vector3i.Max(d[1], d[3])) .. ' ' .. tostring(d[6] == d[6]) .. ' ' .. tostring(d[6] == d[5])"));
+		// A cell made in Lua comes back to C# as a Vector3 and goes in again as a Vector3i.
+		Assert.Equal(25.0, svr.doString("return Vector3i.DistanceSquared(Vector3i(1, 2, 3), Vector3i(4, 6, 3))"));
+		Assert.Equal(new Vector3(1, 5, 4), svr.doString("local a = Vector3i() a.x = 1 a.y = 5 a.z = 4 return a"));
 
 		Assert.Equal(new Vector2(1, 3), svr.doString("return VectorUtils.Vector3To2D(Vector3i(1, 2, 3))"));
 		Assert.Equal(new Vector3(1, 0, 3), svr.doString("return VectorUtils.Vector2To3D(VectorUtils.Vector3To2D(Vector3i(1, 2, 3)))"));

@@ -329,7 +329,9 @@ namespace UnityEngine
 					}
 				}
 			}
+			Transform parent = go.m_Transform.m_Parent;
 			go.m_Transform.Reparent(null, -1);
+			Transform.ChildrenChanged(parent);
 			foreach (GameObject g in tree)
 			{
 				foreach (Component c in g.m_Components)

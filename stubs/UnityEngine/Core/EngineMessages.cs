@@ -18,6 +18,7 @@ namespace UnityEngine
 		OnTransformParentChanged,
 		OnRectTransformDimensionsChange,
 		OnApplicationPause,
+		OnTransformChildrenChanged,
 		Count
 	}
 

@@ -59,6 +59,7 @@ namespace UnityEngine
 			{
 				EngineLoop.Activate(clone);
 			}
+			Transform.ChildrenChanged(parent);
 			return sourceComp != null ? map[sourceComp] : clone;
 		}
 

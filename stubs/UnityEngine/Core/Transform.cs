@@ -230,6 +230,7 @@ namespace UnityEngine
 				worldRot = rotation;
 				worldScale = lossyScale;
 			}
+			Transform old = m_Parent;
 			Reparent(p, -1);
 			if (worldPositionStays)
 			{
@@ -241,6 +242,17 @@ namespace UnityEngine
 			MarkChanged();
 			EngineLoop.ParentChanged(this, wasActive);
 			sizes.Notify();
+			ChildrenChanged(old);
+			ChildrenChanged(m_Parent);
+		}
+
+		// OnTransformChildrenChanged, to the components of p once its list of children has changed.
+		internal static void ChildrenChanged(Transform p)
+		{
+			if (p != null)
+			{
+				EngineLoop.SendToObject(p.m_GameObject, EngineMessage.OnTransformChildrenChanged);
+			}
 		}
 
 		// Moves this transform under p (or to the root) at the given sibling index, with no messages.
@@ -345,6 +357,7 @@ namespace UnityEngine
 			{
 				m_Parent.m_Children.Remove(this);
 				m_Parent.m_Children.Add(this);
+				ChildrenChanged(m_Parent);
 			}
 		}
 
@@ -354,6 +367,7 @@ namespace UnityEngine
 			{
 				m_Parent.m_Children.Remove(this);
 				m_Parent.m_Children.Insert(Mathf.Clamp(index, 0, m_Parent.m_Children.Count), this);
+				ChildrenChanged(m_Parent);
 			}
 		}
 	}

@@ -3,6 +3,7 @@
 namespace UnityEngine
 {
 	/// <summary>Padding or margins of a rectangle, in whole units.</summary>
+	[System.Serializable]
 	public class RectOffset
 	{
 		public int left;
