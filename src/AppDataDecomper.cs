@@ -188,7 +188,7 @@ public class AppDataDecomper : MonoBehaviour
 
         // archvePath is the application package read as a zip, and the archive sits under
         // "assets/" inside it.
-        ZipFile file = new ZipFile(archvePath);
+        using ZipFile file = new ZipFile(archvePath);
         int index = file.FindEntry("assets/" + relativePathFrom, false);
         // If the entry is missing, this returns without creating the target file.
         if (index == -1) return;

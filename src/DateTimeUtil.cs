@@ -7,9 +7,8 @@ public class DateTimeUtil
 	{
 		// The epoch is read as UTC and converted to local time, so dt is treated as local time.
 		DateTime basetime = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
-		// Fractional seconds are rounded. Values outside the Int32 range make Convert throw
-		// OverflowException.
-		Int32 seconds = Convert.ToInt32((dt - basetime).TotalSeconds);
+		// Fractional seconds are rounded.
+		Int64 seconds = Convert.ToInt64((dt - basetime).TotalSeconds);
 		return seconds;
 	}
 	public static DateTime Parse(string time)

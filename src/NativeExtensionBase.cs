@@ -113,7 +113,10 @@ public class NativeExtensionBase : MonoBehaviour
     
     protected void addCallbackFunc(System.Action action)
     {
-        actionQueue.Enqueue(action);
+        lock (actionQueue)
+        {
+            actionQueue.Enqueue(action);
+        }
     }
 
 
@@ -125,7 +128,11 @@ public class NativeExtensionBase : MonoBehaviour
     {
         while (actionQueue.Count > 0)
         {
-            var action = actionQueue.Dequeue();
+            System.Action action;
+            lock (actionQueue)
+            {
+                action = actionQueue.Dequeue();
+            }
             action();
         }
     }

@@ -288,7 +288,7 @@ public class PReport
 
     static string GetMacAddress()
     {
-        return NativeExtension.TryCall("GetMacByNetworkInterface").ToString();
+        return (string)NativeExtension.TryCall("GetMacByNetworkInterface");
     }
 
     //获取ID IDFA > Imei > DeviceId

@@ -111,7 +111,7 @@ public class SQLite : ThreadWorkItem
                 {
                     DBCommand.Parameters.Add(new SqliteParameter("@a" + i, args[i]));
                 }
-                SqliteDataReader reader = DBCommand.ExecuteReader();
+                using SqliteDataReader reader = DBCommand.ExecuteReader();
                 int fieldCount = reader.FieldCount;
                 res.Add(fieldCount);
                 for (int i = 0; i < fieldCount; i++)

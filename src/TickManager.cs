@@ -4,7 +4,7 @@ using Hugula;
 
 public class TickManager : MonoBehaviour {
 
-	static List<ITick> ticks;
+	static List<ITick> ticks = new List<ITick>();
 
 	private static TickManager _tickManager;
 
@@ -27,8 +27,8 @@ public class TickManager : MonoBehaviour {
 
 	public static void AddTick(ITick tick)
     {
-		// ticks is only created in Awake, which AddComponent runs at once, so the manager must
-		// exist before the list is used.
+		// The manager must exist for its Update to run the ticks; its Awake (run at once by
+		// AddComponent) starts a fresh list.
 		if (_tickManager == null) {
 			var tm = instance;
 				}
@@ -56,7 +56,10 @@ public class TickManager : MonoBehaviour {
 	void Update() {
 		// Ticks run once per frame, in the order they were added.
 		for (int i = 0; i < ticks.Count; i++) {
-			ticks[i].Tick();
+			ITick tick = ticks[i];
+			tick.Tick();
+			// A tick that removed itself (or one before it) leaves the next one at i.
+			if (i < ticks.Count && ticks[i] != tick) i--;
 		}
 	}
     void OnDestroy()

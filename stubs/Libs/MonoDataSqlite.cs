@@ -80,7 +80,7 @@ namespace Mono.Data.Sqlite
 		}
 	}
 
-	public class SqliteDataReader
+	public class SqliteDataReader : IDisposable
 	{
 		readonly Microsoft.Data.Sqlite.SqliteDataReader inner;
 
@@ -113,6 +113,11 @@ namespace Mono.Data.Sqlite
 		public void Close()
 		{
 			inner.Close();
+		}
+
+		public void Dispose()
+		{
+			inner.Dispose();
 		}
 	}
 }
