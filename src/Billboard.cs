@@ -23,8 +23,8 @@ public class Billboard : MonoBehaviour
             ToCamera = Camera.current;
         }
         // OnEnable runs after Awake and replaces the full child list with the WhiteList matches.
-        // An empty WhiteList leaves ChildTransforms empty.
-        if (IsRoot)
+        // An empty WhiteList keeps the full list.
+        if (IsRoot && WhiteList.Count > 0)
         {
             List<Transform> trans = new List<Transform>();
             Transform[] childArrays = transform.GetComponentsInChildren<Transform>();

@@ -10,7 +10,7 @@ public class CurveManager : MonoBehaviour {
     {
         instance = this;
     }
-    void Destroy()
+    void OnDestroy()
     {
         instance = null;
     }

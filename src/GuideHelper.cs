@@ -93,7 +93,8 @@ public class GuideHelper : MonoBehaviour
 
     void UnRegisterSelf()
     {
-        if (!string.IsNullOrEmpty(selfkey))
+        // A key that a newer object took over (forceSingle) stays with that object.
+        if (!string.IsNullOrEmpty(selfkey) && Find(selfkey) == transform)
         {
             dicBtns.Remove(selfkey);
         }

@@ -193,8 +193,11 @@ public class ImageExtension:MonoBehaviour {
 		if(Application.isPlaying)
 		{
 			WebImageLoader.instance.LoadImage(url, (Texture2D tex)=>{
+				// A name set since this load began wins over it.
+				if(url != _spriteName) return;
 				Sprite sprite = Sprite.Create(tex, new Rect(0, 0, tex.width, tex.height),Vector2.zero);
 				relativeImage.sprite = sprite;
+				LoadingFinish();
 			});
 		}
 	}

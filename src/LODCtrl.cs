@@ -87,10 +87,10 @@ public class LODCtrl : MonoBehaviour
         }
         if (!shouldShow)
         {
-            gameObject.SetActive(false);
             // Only objects this component hid are shown again, so objects disabled elsewhere stay
             // off.
-            markAutoHide = true;
+            markAutoHide = markAutoHide || gameObject.activeSelf;
+            gameObject.SetActive(false);
         }
         else if (markAutoHide)
         {

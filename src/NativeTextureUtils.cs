@@ -73,9 +73,10 @@ public class NativeTextureUtils
 	/// </summary>
 	/// <param name="nativeTex">Native reference.</param>
 	public static void Destroy(NativeTexture nativeTex){
-		// The handle is released through the loader first. The fields are then cleared so this
-		// object no longer refers to the freed texture.
+		// The handle is released through the loader first, then the texture object wrapping it is
+		// destroyed. The fields are then cleared so this object no longer refers to the freed texture.
 		NativeImageLoader.CallStatic("DestroyTexture",new object[] {nativeTex.texturePtr.ToInt32() });
+		Object.Destroy(nativeTex.texture);
 		nativeTex.texture = null;
 		nativeTex.texturePtr = System.IntPtr.Zero;
 		nativeTex = null;

@@ -77,6 +77,11 @@ public class TGUIController
     if (isNeedCheckOnEnable)
     {
       UpdateParent();
+      // OnDisable outside play mode released the material even when the mask is unchanged.
+      if (specialMaterial == null)
+      {
+        AddMaterial();
+      }
     }
     isNeedCheckOnEnable = false;
   }

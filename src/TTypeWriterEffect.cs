@@ -19,10 +19,12 @@ public class TTypeWriterEffect : MonoBehaviour {
     {
         lb.text = string.Empty;
         toShowText = text;
-        index = 0;
-        // Seconds per character, so 2 s over 40 characters gives 0.05. Real time is used, so it
-        // also runs while timeScale is 0.
-        gap = time / text.Length;
+        // Update steps index before it checks for a '<', so a text that opens with a tag starts
+        // one before it.
+        index = text.Length > 0 && text[0] == '<' ? -1 : 0;
+        // Seconds per character, so 2 s over 40 characters gives 0.05 (an empty text takes the
+        // whole time). Real time is used, so it also runs while timeScale is 0.
+        gap = time / Mathf.Max(1, text.Length);
         startTime = Time.realtimeSinceStartup;
         isPlaying = true;
     }
@@ -54,12 +56,12 @@ public class TTypeWriterEffect : MonoBehaviour {
             {
                 char c = toShowText[index];
                 // Jumps past the second '>' after this '<', so a span like <b>hi</b> appears in
-                // one step.
+                // one step. A '<' without two '>' after it is typed as it is.
                 if(c=='<')
                 {
                     int begin = toShowText.IndexOf('>', index + 1);
                     int end = toShowText.IndexOf('>',begin+1);
-                    index = end + 1;
+                    if(begin >= 0 && end >= 0) index = end + 1;
                 }
 
                 UpdateText(toShowText.Substring(0,index));

@@ -75,12 +75,12 @@ public class TextRollingAnim : MonoBehaviour
             return;
         }
         // Stop still lets this frame draw. InverseLerp clamps t to 1, so the last text is exactly
-        // CurNum. Rolling 100 to 150 shows 125 at t 0.5.
+        // CurNum (a zero AnimTime shows it at once). Rolling 100 to 150 shows 125 at t 0.5.
         if (CurAnimTime > (StartAnimTime + AnimTime))
         {
             Stop();
         }
-        var t = Mathf.InverseLerp(StartAnimTime, StartAnimTime + AnimTime, CurAnimTime);
+        var t = AnimTime > 0 ? Mathf.InverseLerp(StartAnimTime, StartAnimTime + AnimTime, CurAnimTime) : 1f;
         var num = (int)Mathf.Lerp(CurNum + AddNum, CurNum, t);
         if (Text != null)
         {

@@ -90,12 +90,16 @@ public class UIFollowObject : MonoBehaviour
 
             if (isInScreen == true && renderMode != RenderMode.WorldSpace) //限制必须在屏幕内
             {
+                // Through the UI camera tempP is a world point, so it is clamped as its screen point.
+                bool byUICamera = renderMode == RenderMode.ScreenSpaceCamera && uiCamera != null;
+                if (byUICamera) tempP = uiCamera.WorldToScreenPoint(tempP);
                 float tw = rectT.sizeDelta.x;
                 float th = rectT.sizeDelta.y;
                 // Keeps a centre-pivot element of sizeDelta size on screen. Example: 100 wide on a
                 // 1280 screen clamps x to 50..1230.
                 tempP.x = Mathf.Clamp(tempP.x, (tw / 2), (Screen.width - (tw / 2)));
                 tempP.y = Mathf.Clamp(tempP.y, (th / 2), (Screen.height - (th / 2)));
+                if (byUICamera) tempP = uiCamera.ScreenToWorldPoint(tempP);
             }
 
             transform.position = tempP;

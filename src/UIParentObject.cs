@@ -32,9 +32,9 @@ public class UIParentObject : MonoBehaviour {
 		{
 			if(null != obj && followPosition) 
 			{
-				// The world position is converted into the follower's parent space, then posOffset
-				// is added there. The follower needs a parent.
-				obj.transform.localPosition = obj.transform.parent.InverseTransformPoint(pos) + posOffset;
+				// The world position plus the world posOffset is converted into the follower's parent
+				// space. The follower needs a parent.
+				obj.transform.localPosition = obj.transform.parent.InverseTransformPoint(pos + posOffset);
 			}
 		}
 

@@ -36,6 +36,7 @@ public class UPanelGray : MonoBehaviour
     {
 
         _listRend.Clear();
+        _listMat.Clear();
         InitUIList(_target);
         if (_isGray) { _isGray = false; SetGray(true); }
     }
@@ -71,6 +72,7 @@ public class UPanelGray : MonoBehaviour
         {
             int index = _listRend.IndexOf(rend);
             _listRend.Remove(rend);
+            _listMat.RemoveAt(index);
             return index;
         }
         return -1;
@@ -84,6 +86,7 @@ public class UPanelGray : MonoBehaviour
         {
             if (_listRend[i] == null)
             {
+                _listMat.RemoveAt(i);
                 _listRend.Remove(_listRend[i]);
                 i--;
             }
@@ -108,7 +111,7 @@ public class UPanelGray : MonoBehaviour
             }
 
             for (int i = 0; i < _removeMissImg.Count; i++)
-            { _listRend.Remove(_removeMissImg[i]); }
+            { _listMat.RemoveAt(_listRend.IndexOf(_removeMissImg[i])); _listRend.Remove(_removeMissImg[i]); }
 
 
 

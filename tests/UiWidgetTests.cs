@@ -96,6 +96,22 @@ public class UiWidgetTests : IDisposable
 		Assert.Equal(new[] { "H", "Hi", "Hi <b>big</b>", "Hi <b>big</b> ", "Hi <b>big</b> a", "Hi <b>big</b> al", "Hi <b>big</b> all", "Hi <b>big</b> all" }, shown);
 		Assert.Equal(true, svr.doString("return done"));
 		Assert.Equal(15f, label.rectTransform.anchoredPosition.y);
+
+		// A leading tag shows in one step; a '<' with no tag after it is typed; an empty text ends.
+		var play = Lua(svr, "local w, s = ... done = false w:Play(s, 1)");
+		play.call(writer, "<b>Hi</b> 1<2");
+		shown.Clear();
+		for (int i = 0; i < 6; i++)
+		{
+			EngineLoop.Tick(0.1f);
+			shown.Add(label.text);
+		}
+		Assert.Equal(new[] { "<b>Hi</b>", "<b>Hi</b> ", "<b>Hi</b> 1", "<b>Hi</b> 1<", "<b>Hi</b> 1<2", "<b>Hi</b> 1<2" }, shown);
+		Assert.Equal(true, svr.doString("return done"));
+		play.call(writer, "");
+		EngineLoop.Tick(1f);
+		EngineLoop.Tick(1f);
+		Assert.Equal(true, svr.doString("return done"));
 	}
 
 	// The native dialog NTextInput opens stands in as Dialog: a test types and submits there.
@@ -203,6 +219,21 @@ public class UiWidgetTests : IDisposable
 		EngineLoop.Tick();
 		Assert.Equal(new Vector3(1230, 360, 0), tag.transform.position);
 
+		// On a canvas drawn by a UI camera the element is kept inside that camera's screen.
+		var uiCam = new GameObject("uiCam").AddComponent<Camera>();
+		uiCam.orthographic = true;
+		uiCam.transform.position = new Vector3(0, 0, -10);
+		var camCanvas = Ui<Canvas>("camCanvas");
+		camCanvas.renderMode = RenderMode.ScreenSpaceCamera;
+		camCanvas.worldCamera = uiCam;
+		var pin = Ui<UIFollowObject>("pin", camCanvas);
+		pin.GetComponent<RectTransform>().sizeDelta = new Vector2(100, 40);
+		Lua(svr, "local f, t = ... f._target = t f.isInScreen = true").call(pin, target.transform);
+		EngineLoop.Tick();
+		Vector3 onScreen = uiCam.WorldToScreenPoint(pin.transform.position);
+		Assert.Equal(1230f, onScreen.x, 2);
+		Assert.Equal(360f, onScreen.y, 2);
+
 		target.SetActive(false);
 		EngineLoop.Tick();
 		Assert.False(tag.gameObject.activeSelf);
@@ -226,6 +257,24 @@ public class UiWidgetTests : IDisposable
 		cam.transform.position = new Vector3(0, 5, 0);
 		EngineLoop.Tick();
 		Assert.Equal(Vector3.one, label.transform.localScale);
+	}
+
+	[Fact]
+	public void RootBillboardWithAnEmptyWhiteListTurnsEveryChildToTheCamera()
+	{
+		var cam = new GameObject("cam").AddComponent<Camera>();
+		cam.transform.position = new Vector3(0, 0, -10);
+		var root = new GameObject("flags");
+		root.SetActive(false);
+		var board = root.AddComponent<Billboard>();
+		board.IsRoot = true;
+		board.WhiteList = new List<string>();
+		board.ToCamera = cam;
+		var flag = new GameObject("flag").transform;
+		flag.SetParent(root.transform);
+		root.SetActive(true);
+		EngineLoop.Tick();
+		Assert.Equal(-1f, flag.forward.z, 3);
 	}
 
 	[Fact]
@@ -276,6 +325,8 @@ public class UiWidgetTests : IDisposable
 		Lua(svr, "local g = ... g.guideName = 'BtnBuild' g.forceSingle = true").call(replacing);
 		single.SetActive(true);
 		Assert.Same(single.transform, find.call("BtnBuild"));
+		first.gameObject.SetActive(false);
+		Assert.Same(single.transform, find.call("BtnBuild"));
 	}
 
 	[Fact]
@@ -312,12 +363,15 @@ public class UiWidgetTests : IDisposable
 		var svr = new LuaSvr();
 		Lua_LODCtrl.reg(svr.luaState);
 		var fx = new GameObject("fx").AddComponent<LODCtrl>();
+		var off = new GameObject("off").AddComponent<LODCtrl>();
+		off.gameObject.SetActive(false);
 		var setLevel = Lua(svr, "LODCtrl.SetLODLevel(...) return LODCtrl.level");
 		Assert.Equal((double)LODLevel.Low, setLevel.call((int)LODLevel.Low));
 		Assert.False(fx.gameObject.activeSelf);
 		Assert.Equal(200, Shader.globalMaximumLOD);
 		setLevel.call((int)LODLevel.Ultra);
 		Assert.True(fx.gameObject.activeSelf);
+		Assert.False(off.gameObject.activeSelf);
 
 		var vh = new VertexHelper();
 		var counts = new List<int>();
@@ -426,6 +480,9 @@ public class UiWidgetTests : IDisposable
 		}
 		Assert.Equal(new[] { "100", "125", "150", "150" }, shown);
 		Assert.False(roll.IsAnimPlaying);
+		roll.SetNumber1(170, 0);
+		EngineLoop.Tick(0.5f);
+		Assert.Equal("170", title.text);
 
 		var chat = Ui<EmojiInputRichText>("chat");
 		chat.fontSize = 20;
@@ -521,6 +578,7 @@ public class UiWidgetTests : IDisposable
 		holder.transform.position = new Vector3(0, 5, 0);
 		var badge = new GameObject("badge");
 		badge.transform.SetParent(holder.transform);
+		holder.transform.localScale = new Vector3(2, 2, 2);
 		badge.transform.position = new Vector3(1, 1, 0);
 		Lua(svr, "local p, b = ... p:KeepPosFollow(b) p:KeepScaleFollow(b)").call(leader, badge);
 		leader.transform.position = new Vector3(10, 0, 0);
