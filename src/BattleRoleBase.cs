@@ -261,8 +261,8 @@ public class BattleRoleBase
             }
 
             // Steering runs at most every 0.1 s. Each of the 3x3 neighbour cells scores its count
-            // plus 0.4 times the dot with the heading, so a cell straight ahead gets +0.4 and one
-            // behind gets -0.4. The lowest cell scoring below the own count pulls the heading with
+            // minus 0.4 times the dot with the heading, so a cell straight ahead gets -0.4 and one
+            // behind gets +0.4. The lowest cell scoring below the own count pulls the heading with
             // weight 0.5. If no cell qualifies, final stays zero and the heading is unchanged.
             if (Time.time - prevTime > 0.1f)
             {
@@ -284,7 +284,7 @@ public class BattleRoleBase
                         Vector3 dx3 = new Vector3(x, 0, y);
                         dx3.Normalize();
                         float dot = Vector3.Dot(dx3, _moveDir);
-                        count += dot * 0.4f;
+                        count -= dot * 0.4f;
 
                         if (count < min)
                         {
@@ -326,10 +326,10 @@ public class BattleRoleBase
 
     protected void MapAdd(uint key)
     {
-        // A new cell is stored as 0, and each later add raises it by one.
+        // A new cell is stored as 1, and each later add raises it by one.
         if (!map.ContainsKey(key))
         {
-            map.Add(key, 0);
+            map.Add(key, 1);
         }
         else
         {

@@ -210,8 +210,9 @@ public class MainCityTomHeroPath
         //判断点是否抵达
 
         float fSqrDis = Vector3.SqrMagnitude(PathPositions[CurIndex + 1] - CurPos);
-        // A point counts as reached within about 0.32 units, a squared distance of 0.1.
-        if (fSqrDis < 0.1f)
+        // A point counts as reached within about 0.32 units, a squared distance of 0.1, or once the
+        // step passed it.
+        if (fSqrDis < 0.1f || Vector3.Dot(PathPositions[CurIndex + 1] - CurPos, CurDir) < 0f)
         {
             ++CurIndex;
         }

@@ -253,12 +253,20 @@ public class MainCityTomNpcManager : MonoBehaviour
         {
             Hugula.PLua.coroutine.StopCoroutine(value.Coroutine);
             value.Coroutine = null;
-            for (int i = 0; i < value.Npces.Count; i++)
+            // Npces stays null when nothing spawned, and holds null for a spawn on an unknown path.
+            if (value.Npces != null)
             {
-                value.Npces[i].Clear();
-                value.Npces[i] = null;
+                for (int i = 0; i < value.Npces.Count; i++)
+                {
+                    if (value.Npces[i] != null)
+                    {
+                        value.Npces[i].Clear();
+                        mNpces.Remove(value.Npces[i]);
+                    }
+                    value.Npces[i] = null;
+                }
+                value.Npces.Clear();
             }
-            value.Npces.Clear();
             mCreateNpcInfos.Remove(rSequenceKey);
         }
     }

@@ -197,9 +197,10 @@ public class MainCityTomNpcPath
         float num = Speed / mFixedDeltaTime * Time.deltaTime;
         CurPos += CurDir * num;
         Npc.fps = OriginFps;
-        // The index advances at most once per frame, and CurPos is not snapped onto the waypoint.
+        // The index advances at most once per frame, within the radius or once the step passed the
+        // waypoint, and CurPos is not snapped onto the waypoint.
         float num2 = Vector3.SqrMagnitude(PathPositions[CurIndex + 1] - CurPos);
-        if (num2 < MainCityTomNpcManager.MinDistance)
+        if (num2 < MainCityTomNpcManager.MinDistance || Vector3.Dot(PathPositions[CurIndex + 1] - CurPos, CurDir) < 0f)
         {
             CurIndex++;
         }
@@ -231,7 +232,7 @@ public class MainCityTomNpcPath
             CurPos += CurDir * num;
             Npc.fps = OriginFps;
             float num2 = Vector3.SqrMagnitude(PathPositions[CurIndex + 1] - CurPos);
-            if (num2 < MainCityTomNpcManager.MinDistance)
+            if (num2 < MainCityTomNpcManager.MinDistance || Vector3.Dot(PathPositions[CurIndex + 1] - CurPos, CurDir) < 0f)
             {
                 CurIndex++;
             }

@@ -291,8 +291,8 @@ public class MainCityTomSoldier : WAnimationRolePic
     }
 
     /// <summary>
-    /// path[0] is the start; with an empty path the soldier stands at the origin. isloop true
-    /// patrols with Move, and false walks once with CollectAnim.
+    /// path[0] is the start; with an empty path the soldier stands at the origin, and with one
+    /// point it stands there. isloop true patrols with Move, and false walks once with CollectAnim.
     /// </summary>
     public static MainCityTomSoldier CreateOne(float scale, Vector3[] path, int fps, int forcedir,  bool isRandomFrame, bool isloop, int actionIndex, string atlasName, params string[] actions)
     {
@@ -306,7 +306,7 @@ public class MainCityTomSoldier : WAnimationRolePic
         res.cur_index = 0;
         res.NotOnece = isloop;
         res.forceDirection = forcedir;
-        if (path.Length <= 0)
+        if (path.Length <= 1)
         {
             // Overwrites the caller's actions array in place at actionIndex.
             actions[actionIndex] = res.GetActionValue(WRoleActionDefine.Stand01);

@@ -528,6 +528,37 @@ public class MapTests : IDisposable
 	}
 
 	[Fact]
+	public void NpcsStepPastAWaypointInAFrameHitchStillTurnOrStopThere()
+	{
+		MainCityTomNpcManager m = Npcs(Route("road", 2, Vector3.zero, new Vector3(4.5f, 0, 0), new Vector3(4.5f, 0, 4.5f)),
+			Route("wait", 4, new Vector3(0, 0, 10), new Vector3(4.5f, 0, 10)));
+		MainCityTomNpc walker = m.CreateNpc(1, "road", 10, 0.05f, Vector3.zero, 1, "Soldier", null, "bubing", "Walk");
+		MainCityTomNpc waiter = m.CreateNpc(1, "wait", 10, 0.05f, Vector3.zero, 1, "Soldier", null, "bubing", "Walk");
+		// One-second frames step 3 units: from 3 to 6, past the corner at 4.5 without coming within 1 of it.
+		for (int i = 0; i < 3; i++)
+		{
+			EngineLoop.Tick(1);
+		}
+		Near(new Vector3(6, 0, 3), walker.localPosition);
+		Assert.Equal("Stand01", waiter.actions[1]);
+	}
+
+	[Fact]
+	public void StoppingASequenceDropsItsNpcsAlsoWhenItSpawnedNoneOrOnAnUnknownPath()
+	{
+		MainCityTomNpcManager m = Npcs(Route("road", 2, Vector3.zero, new Vector3(6, 0, 0)));
+		string none = m.CreateNpcSequence(0, Vector2.one, 1, "road", 10, 0.05f, Vector3.zero, 1, "Soldier", null, "bubing", "Walk");
+		string lost = m.CreateNpcSequence(2, Vector2.zero, 1, "nowhere", 10, 0.05f, Vector3.zero, 1, "Soldier", null, "bubing", "Walk");
+		string road = m.CreateNpcSequence(2, new Vector2(0.1f, 0.1f), 1, "road", 10, 0.05f, Vector3.zero, 1, "Soldier", null, "bubing", "Walk");
+		Ticks(5);
+		m.StopCreateSequence(none);
+		m.StopCreateSequence(lost);
+		m.StopCreateSequence(road);
+		object kept = typeof(MainCityTomNpcManager).GetField("mNpces", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m);
+		Assert.Empty((List<MainCityTomNpc>)kept);
+	}
+
+	[Fact]
 	public void AThumbnailTileFromLuaStretchesTheSharedQuadOverItsSpriteOnItsAtlasPage()
 	{
 		ThumbnailTileManager tiles = new GameObject("tiles").AddComponent<ThumbnailTileManager>();
