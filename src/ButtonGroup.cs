@@ -79,7 +79,7 @@ public class ButtonGroup : MonoBehaviour
         // onIndex becomes the 1-based slot of s. If s is not in the array, onIndex is unchanged.
         for (int i = 0, max = buttonGroup.Length; i < max; i++)
         {
-            if (buttonGroup[i].GetInstanceID() == s.GetInstanceID())
+            if (null != buttonGroup[i] && buttonGroup[i].GetInstanceID() == s.GetInstanceID())
             {
                 onIndex = i + 1;
                 break;

@@ -17,8 +17,9 @@ public class PointerClickTrigger : Selectable, IPointerClickHandler
 	/// Clicks are ignored for waitSecond seconds after each enable; disabling clears the enabled
 	/// state.
 	/// </summary>
-	void OnEnable()
+	protected override void OnEnable()
 	{
+		base.OnEnable();
 		this.Invoke("Active", waitSecond);
 	}
 
@@ -27,8 +28,10 @@ public class PointerClickTrigger : Selectable, IPointerClickHandler
 		enable = true;
 	}
 
-	void OnDisable()
+	protected override void OnDisable()
 	{
+		base.OnDisable();
+		this.CancelInvoke("Active");
 		enable = false;
 	}
 

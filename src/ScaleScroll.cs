@@ -16,6 +16,7 @@ public class ScaleScroll : MonoBehaviour
     public bool canMove;
 
     private Vector2 lastPos;
+    private Vector2 lastStep;
     private Vector2 beginPos;
     private Vector2 inertaVec;
 
@@ -134,6 +135,7 @@ public class ScaleScroll : MonoBehaviour
                
                 isBeginOn = IsPointerOn(beginPos);
                 lastPos = posOne;
+                lastStep = Vector2.zero;
             }
 
             if (IsPointerOn(beginPos) && IsPointerOn(posOne))  //按下和滑动的都是这个对象
@@ -148,6 +150,7 @@ public class ScaleScroll : MonoBehaviour
 
                     //获取当前拖动方向，
                     onScrollMove((posOne - lastPos) / screenRatio);	//调整速度
+                    lastStep = posOne - lastPos;
                     lastPos = posOne;
                 }
                 if (touch1.phase == TouchPhase.Ended || touch1.phase == TouchPhase.Canceled)
@@ -156,7 +159,7 @@ public class ScaleScroll : MonoBehaviour
                     {
                         // Release velocity is the last movement step, scaled by 0.35 and by the
                         // screen ratio, and seeds the inertia.
-                        inertaVec = (posOne - lastPos) * 0.35f / screenRatio;
+                        inertaVec = lastStep * 0.35f / screenRatio;
                         dragReap = false;
                     }
                 }

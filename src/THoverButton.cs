@@ -40,7 +40,7 @@ public class THoverButton : TButton, IBeginDragHandler, IDragHandler, IEndDragHa
   public void OnDrag(PointerEventData eventData)
   {
     Vector2 vector;
-    if (RectTransformUtility.ScreenPointToLocalPointInRectangle(base.transform.parent as RectTransform, Input.mousePosition, this.canvas.worldCamera, out vector))
+    if (RectTransformUtility.ScreenPointToLocalPointInRectangle(base.transform.parent as RectTransform, eventData.position, this.canvas.worldCamera, out vector))
     {
       // Limits are half the canvas size minus half the button size, measured from the parent's
       // origin. For example, canvas width 1080 and button width 100 clamp x to [-490, 490].

@@ -147,8 +147,8 @@ public class TList : TScroller
 					ScrollToBottom(true);
 				} else if (insertIndex == 0) {
 					// A new first item pushes everything below it down. Shifting currentPos by its
-					// size keeps the rows already shown in place.
-					currentPos -= size;
+					// size and the gap keeps the rows already shown in place.
+					currentPos -= size + gap;
 					if (isAutoScrollTop) {
 						ScrollToTop(true);
 					}
@@ -288,6 +288,8 @@ public class TList : TScroller
 	/// <param name="time">Time.</param>
 	public void ScrollToIndex(int index, float time = 0.5f)
 	{
+		if (datas.Count == 0)
+			return;
 		index = Mathf.Clamp(index, 0, datas.Count - 1);
 		TListDataItem data = datas[index];
 		// pos is the distance from the content top, so the scroll offset is its negative.

@@ -42,6 +42,7 @@ public class TScroller : UIBehaviour, IBeginDragHandler, IDragHandler, IEndDragH
 			maskSize = rect.rect.height;
 			if (maskSize > 0)
 			{
+				tweenSize = maskSize * 0.2f;
 				SetContentSize(totalSize);
 				UpdateCurrentPos();
 			}
@@ -52,6 +53,7 @@ public class TScroller : UIBehaviour, IBeginDragHandler, IDragHandler, IEndDragH
 	{
 		base.OnRectTransformDimensionsChange();
 		_isInit = false;
+		maskSize = 0;
 	}
 	
 	public virtual void SetContentSize(float size)
@@ -187,8 +189,7 @@ public class TScroller : UIBehaviour, IBeginDragHandler, IDragHandler, IEndDragH
 		pos = Mathf.Clamp(pos, Mathf.Min(0,-addMaskSize), 0);
 		if (time > 0)
 		{
-			// The tween always lasts 0.4 s whenever time > 0.
-			LeanTween.value(gameObject, TweenHandleFunction, currentPos, pos, 0.4f).setEase(curveEdage);
+			LeanTween.value(gameObject, TweenHandleFunction, currentPos, pos, time).setEase(curveEdage);
 		}
 		else 
 		{

@@ -59,8 +59,9 @@ public class TileScrollTable : MonoBehaviour
         set
         {
             _data = value;
-            // Lua tables are 1-based, so entry i maps to list slot i - 1. An entry that is not a
-            // table is skipped but still uses up its slot index.
+            // Lua tables are 1-based, and each title keeps its entry i. An entry that is not a
+            // table is skipped and takes no title, so titles fill the list slots in order.
+            int slot = 0;
             for (int i = 1, max = _data.length(); i <= max; i++)
             {
                 LuaTable tempData = _data[i] as LuaTable;
@@ -70,9 +71,9 @@ public class TileScrollTable : MonoBehaviour
                 }
 
                 TileScrollItem item = null;
-                if (i - 1 < tsItemList.Count)
+                if (slot < tsItemList.Count)
                 {
-                    item = tsItemList[i - 1];
+                    item = tsItemList[slot];
                 }
                 else
                 {
@@ -82,6 +83,7 @@ public class TileScrollTable : MonoBehaviour
                     item = tsGO.GetComponent<TileScrollItem>();
                     tsItemList.Add(item);
                 }
+                slot++;
 
                 if (null != titleInit)
                 {
@@ -94,8 +96,8 @@ public class TileScrollTable : MonoBehaviour
             }
 
             // Surplus titles are deactivated, not destroyed, so a later larger table can reuse
-            // them. Example: 5 titles and 3 entries hide slots 3 and 4.
-            for (int i = _data.length(), max = tsItemList.Count; i < max; i++)
+            // them. Example: 5 titles and 3 table entries hide slots 3 and 4.
+            for (int i = slot, max = tsItemList.Count; i < max; i++)
             {
                 tsItemList[i].gameObject.SetActive(false);
             }

@@ -27,7 +27,8 @@ public class UIAutoRoot : MonoBehaviour
 
     void OnDestroy()
     {
-        instance = null;
+        if (instance == this)
+            instance = null;
     }
     public void Update3DCameraEnable(bool bEnable)
     {

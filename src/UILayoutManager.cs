@@ -31,7 +31,8 @@ public class UILayoutManager : MonoBehaviour {
 	}
     void OnDisable()
     {
-        HideBg(rimgSpecialBG.texture);
+        if (null != rimgSpecialBG)
+            HideBg(rimgSpecialBG.texture);
     }
     public void HideAll()
 	{
@@ -113,6 +114,7 @@ public class UILayoutManager : MonoBehaviour {
     }
 	public void ClearTitleUIName()
 	{
-		title.text = string.Empty;
+		if (null != title)
+			title.text = string.Empty;
 	}
 }

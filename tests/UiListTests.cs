@@ -160,6 +160,7 @@ public class UiListTests : IDisposable
 		list.InitDone();
 		list.ScrollToBottom(false);
 		list.ScrollToTop(false);
+		list.ScrollToIndex(2, 0);
 		Assert.Empty(log);
 
 		list.Init();
@@ -227,6 +228,21 @@ public class UiListTests : IDisposable
 		list.InitDone();
 		list.ScrollToPos(-100, 0);
 		Assert.Equal(0f, list.currentPos);
+
+		// A list filled before layout gives its mask a height later; a drag still moves it.
+		var late = UI("late", 300, 0);
+		var lateList = late.AddComponent<TList>();
+		lateList.itemPrefab = RowPrefab();
+		lateList.onRenderFunc = (item, id) => { };
+		lateList.Init();
+		lateList.AddData(1, 1, 50);
+		lateList.InitDone();
+		((RectTransform)late.transform).sizeDelta = new Vector2(300, 200);
+		EngineLoop.Tick();
+		Send(late, beginDragHandler, drag);
+		drag.position = new Vector2(0, 40);
+		Send(late, dragHandler, drag);
+		Assert.Equal(20f, lateList.currentPos, 3);
 	}
 
 	[Fact]
@@ -316,6 +332,11 @@ public class UiListTests : IDisposable
 		EngineLoop.Tick();
 		Assert.Equal(new[] { false, true, true }, parts.Select(p => p.activeSelf));
 		Assert.Null(autoRoot.GetLayerById(5));
+		// A later root takes over, and the earlier one going away leaves it in place.
+		var nextRoot = new GameObject("uiroot2").AddComponent<UIAutoRoot>();
+		UnityEngine.Object.DestroyImmediate(autoRoot);
+		Assert.Same(nextRoot, UIAutoRoot.instance);
+		UnityEngine.Object.DestroyImmediate(nextRoot.gameObject);
 
 		var textures = new[] { new Texture2D(4, 4), new Texture2D(4, 4) };
 		var screens = new UIConfig[2];
@@ -398,6 +419,15 @@ public class UiListTests : IDisposable
 		table.TitleClick(titles[1]);
 		Assert.Equal("i1 i2 a b s s", Log(svr));
 		Assert.All(details, d => Assert.False(d.gameObject.activeSelf));
+
+		// A title prefab without a layout gets one of its own at start.
+		var bare = UI("bare", 400, 600).AddComponent<TileScrollTable>();
+		var plain = UI("plain", 200, 40);
+		plain.SetActive(false);
+		bare.tilePrefab = plain.AddComponent<TileScrollItem>();
+		Call(svr, "a.data = { {'x'} }", bare);
+		EngineLoop.Tick();
+		Assert.NotNull(bare.GetComponentInChildren<TileScrollItem>(true).GetComponent<TiledGridLayOut>());
 	}
 
 	[Fact]
@@ -655,19 +685,24 @@ public class UiListTests : IDisposable
 		scroll.onScrollMove = v => moves.Add(v.x);
 		scroll.onScrollScale = scales.Add;
 		EngineLoop.Tick();
-		foreach (var touch in new[] { Finger(667, 375, TouchPhase.Began), Finger(687, 375), Finger(707, 375, TouchPhase.Ended) })
+		// The finger lifts past, then at, its last moved point.
+		foreach (float end in new[] { 707f, 687f })
 		{
-			Input.SetTouches(touch);
-			EngineLoop.Tick();
+			foreach (var touch in new[] { Finger(667, 375, TouchPhase.Began), Finger(687, 375), Finger(end, 375, TouchPhase.Ended) })
+			{
+				Input.SetTouches(touch);
+				EngineLoop.Tick();
+			}
+			Assert.False(scroll.clickEnable);
+			Input.SetTouches();
+			Ticks(30);
+			Assert.True(scroll.clickEnable);
 		}
-		Assert.False(scroll.clickEnable);
-		Input.SetTouches();
-		Ticks(30);
-		Assert.True(scroll.clickEnable);
-		// One step of 20, then inertia of 20 * 0.35 shrinking by 0.93 a frame.
+		// One step of 20, then inertia of 20 * 0.35 shrinking by 0.93 a frame, both times.
 		Assert.Equal(20f, moves[0], 3);
 		Assert.Equal(7f * 0.93f, moves[1], 3);
-		Assert.Equal(23, moves.Count);
+		Assert.Equal(46, moves.Count);
+		Assert.Equal(moves.Take(23), moves.Skip(23));
 		for (int spread = 200; spread <= 400; spread += 100)
 		{
 			Input.SetTouches(Finger(667 - spread / 2, 375), Finger(667 + spread / 2, 375));

@@ -147,5 +147,11 @@ namespace UnityEngine
 		{
 			EngineLoop.ScheduleInvoke(this, methodName, time);
 		}
+
+		// Drops the pending Invokes of the named method.
+		public void CancelInvoke(string methodName)
+		{
+			EngineLoop.CancelInvoke(this, methodName);
+		}
 	}
 }

@@ -190,6 +190,11 @@ namespace UnityEngine
 			s_Invokes.Add(new PendingInvoke { owner = owner, method = method, at = s_Time + time });
 		}
 
+		internal static void CancelInvoke(MonoBehaviour owner, string method)
+		{
+			s_Invokes.RemoveAll(i => ReferenceEquals(i.owner, owner) && i.method == method);
+		}
+
 		static void RunInvokes()
 		{
 			List<PendingInvoke> due = null;
