@@ -53,6 +53,10 @@ public class GameServer : IDisposable
 		catch (ObjectDisposedException)
 		{
 		}
+		catch (InvalidOperationException)
+		{
+			// Stopped before this thread first accepted.
+		}
 	}
 
 	static void Serve(TcpClient client)
