@@ -63,7 +63,7 @@ public class CityAlphaHitTest : MonoBehaviour
                 // Must use the same packing as CityAlphaHitTestManager.AddId. The collider offset
                 // is added to the truncated world position, and the transform's rotation and scale
                 // are not applied.
-                int id = x | z << 16;
+                int id = (x & 0xffff) | z << 16;
                 blocks.Add(id);
             }
         }
@@ -76,6 +76,16 @@ public class CityAlphaHitTest : MonoBehaviour
         StopAllCoroutines();
         float th = (int)LODCtrl.level > 1 ? 2.5f : 0;
         ChangeAlpha(1, th);
+    }
+
+    void OnDestroy()
+    {
+        // cityMat and planeMat are this object's own copies, made in Awake.
+        if (city != null)
+        {
+            Destroy(cityMat);
+            Destroy(planeMat);
+        }
     }
 
     public void Hide()
@@ -92,12 +102,11 @@ public class CityAlphaHitTest : MonoBehaviour
 
         if (from > to)
         {
-            // The last step can overshoot the target. SetAlpha clamps only at 1, so a fade down
-            // can end slightly below the target.
+            // The last step can overshoot the target, so a fade down is held at the target.
             while (from > to)
             {
                 from -= speed * Time.deltaTime;
-                SetAlpha(from);
+                SetAlpha(Mathf.Max(from, to));
                 yield return new WaitForEndOfFrame();
             }
         }

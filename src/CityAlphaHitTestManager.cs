@@ -40,11 +40,11 @@ public class CityAlphaHitTestManager : MonoBehaviour
     }
     void AddId(List<int> all, Vector3 p)
     {
-        int x = Mathf.RoundToInt(p.x);
-        int z = Mathf.RoundToInt(p.z);
+        int x = Mathf.FloorToInt(p.x);
+        int z = Mathf.FloorToInt(p.z);
         // Same packing as CityAlphaHitTest.Show: x in the low 16 bits, z shifted above them.
-        // Positions are rounded here, while the city cells come from floor and truncation.
-        int id = x | z << 16;
+        // Positions are floored here into the cell they lie in, as the city cells are.
+        int id = (x & 0xffff) | z << 16;
         if (all.IndexOf(id) == -1)
         {
             all.Add(id);

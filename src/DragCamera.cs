@@ -869,6 +869,8 @@ public class DragCamera : MonoBehaviour
 
     public void ClearSlider()
     {
+        if (slider != null)
+            slider.onValueChanged.RemoveListener(OnSliderValueChanged);
         slider = null;
     }
     /// <summary>
@@ -877,22 +879,25 @@ public class DragCamera : MonoBehaviour
     /// <param name="slider"></param>
     public void SetSlider(Slider slider)
     {
-        // The same slider is not bound twice, so the listener is not added twice.
+        // The same slider is not bound twice, so the listener is not added twice. A slider bound
+        // before is unbound first, so it stops scaling the camera.
         if (slider == this.slider)
             return;
 
+        ClearSlider();
         this.slider = slider;
         slider.minValue = scaleRange.x;
         slider.maxValue = scaleRange.y;
 
-        slider.onValueChanged.AddListener((float value) =>
-        {
-            ScaleCameraDistance(value);
-        }
-        );
+        slider.onValueChanged.AddListener(OnSliderValueChanged);
 
         // Brings the camera and the slider in line with currentScale.
         ScaleCameraDistance(currentScale);
+    }
+
+    void OnSliderValueChanged(float value)
+    {
+        ScaleCameraDistance(value);
     }
 
     private Vector3 GetRayFloorPoint(out bool isfloor)

@@ -131,6 +131,9 @@ public class MapTowerShootManager : MonoBehaviour {
                 // enable-time behaviour reruns at the new position.
                 fortressAttackObjs[i].gameObject.SetActive(false);
                 yield return new WaitForEndOfFrame();
+                if (i >= fortresses.Count || fortresses[i] == null) {
+                    continue;
+                }
                 fortressAttackObjs[i].transform.position = fortresses[i].transform.position;
                 fortressAttackObjs[i].gameObject.SetActive(true);
             }
@@ -156,6 +159,9 @@ public class MapTowerShootManager : MonoBehaviour {
                 }
                 towerAttackObjs[index].gameObject.SetActive(false);
                 yield return new WaitForEndOfFrame();
+                if (i >= towers.Count || towers[i] == null) {
+                    continue;
+                }
                 towerAttackObjs[index].transform.position = towers[i].transform.position;
                 towerAttackObjs[index].gameObject.SetActive(true);
                 index++;

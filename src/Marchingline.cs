@@ -48,8 +48,8 @@ public class Marchingline : MonoBehaviour {
 
     /// <summary>
     /// Stores the route and its timed move segments, then rebuilds the ribbon mesh. With a null
-    /// moveDatas only the endpoints and current3D are stored: no mesh is built and the clock is not
-    /// restarted.
+    /// moveDatas only the endpoints and current3D are stored: no mesh is built and the line goes
+    /// idle, as a finished route does.
     /// </summary>
     public void CreateLine(Vector3 start,Vector3 end,Vector3 current, MarchingLineMoveData[] moveDatas, Color color, bool isMobilize, bool isQuickSpeed)
     {
@@ -60,6 +60,7 @@ public class Marchingline : MonoBehaviour {
 
         if (moveDatas == null)
         {
+            prevTime = -1;
             return;
         }
         moveIndex = 0;
@@ -247,7 +248,8 @@ public class Marchingline : MonoBehaviour {
             return;
         }
 
-        // prevTime of -1 means idle: the route is finished, recycled or never started.
+        // prevTime of -1 means idle: the route is finished, recycled, never started or has no
+        // segments.
         if (prevTime == -1)
         {
             return;
@@ -418,6 +420,8 @@ public class Marchingline : MonoBehaviour {
     void OnDestroy()
     {
         TimeOverEvent = null;
+        Destroy(mesh);
+        Destroy(usingMat);
     }
 }
 

@@ -23,8 +23,10 @@ public class NullCameraManager : MonoBehaviour {
     }
 
     void OnDestroy() {
-        // Destroying any instance clears Instance.
-        __instance = null;
+        // Only destroying the instance that is Instance clears it.
+        if (__instance == this) {
+            __instance = null;
+        }
     }
 
 }

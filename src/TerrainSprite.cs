@@ -242,11 +242,15 @@ public class TerrainSprite
         reqs.Clear();
     }
     /// <summary>
-    /// Resets id to the same int.MinValue pair as a new instance. Loaded objects are not destroyed
-    /// here.
+    /// Resets id to the same int.MinValue pair as a new instance and releases the recorded tree
+    /// counts. Loaded objects are not destroyed here.
     /// </summary>
     public void Dispose()
     {
+        for (int i = 0; i < reqs.Count; i++)
+        {
+            CountMananger.Subtract(reqs[i]);
+        }
         reqs.Clear();
         this.id.x = int.MinValue;
         this.id.y = int.MinValue;

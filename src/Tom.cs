@@ -639,7 +639,7 @@ public class TomRenderer : MonoBehaviour
 		bool b = false;
 		for (int i = 0; i < child.Count; i++)
 		{
-			b = children.Remove(child[i]);
+			b |= children.Remove(child[i]);
 
 			if (isCreateShadowRenderer)
 			{
@@ -662,6 +662,8 @@ public class TomRenderer : MonoBehaviour
 	void OnDestroy()
 	{
 		Destroy(mesh);
+		if (!isDynamic)
+			Destroy(mat);
 		if (isDynamic == true && children.Count > 0)
 		{
 			Debug.LogWarning("Disposing TomRenderer Children count is " + children.Count + " name is " + parent.name);
@@ -1101,6 +1103,7 @@ public class TreeRenderer : MonoBehaviour
 			TreeSprite.Push(sprites[i]);
 		}
 		sprites.Clear();
+		Destroy(mesh);
 	}
 }
 [Serializable]

@@ -69,6 +69,10 @@ public class WNpcSprite : WBossSoldier
     {
         DynamicTomRenderer r = WorldMap.instance.dynamicTomRender;
         r.RemoveAnimationSprite(this);
+        if (pathManager != null)
+        {
+            pathManager.RemoveRole();
+        }
     }
 
     static public WNpcSprite GetOne()

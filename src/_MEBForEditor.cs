@@ -43,10 +43,12 @@ public class _MEBForEditor : MonoBehaviour
     void OnDestroy()
     {
         if (Application.isPlaying) return;
-        // Releases the material obtained in UpdateAtlas before detaching it from the renderer.
+        // Releases the material obtained in UpdateAtlas before detaching it from the renderer, and
+        // the mesh made in Awake.
         TEffectUtils.ClearMaterial(gameObject, specialMat);
         mr.sharedMaterial = null;
         mf.mesh = null;
+        DestroyImmediate(mesh);
     }
 
     public void UpdateAtlas()

@@ -150,5 +150,6 @@ public class _MEBInnerRenderer : MonoBehaviour
         // Lets the manager drop its entry when this renderer is destroyed from elsewhere.
         _MEBManager.ClearRender(key);
         TEffectUtils.ClearMaterial(gameObject, matData);
+        Destroy(mesh);
     }
 }

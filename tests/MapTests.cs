@@ -367,6 +367,34 @@ public class MapTests : IDisposable
 	}
 
 	[Fact]
+	public void ATileLetGoReleasesItsTreeBundleAndAnEmptiedBatchItsMesh()
+	{
+		Bundle("terrain_0_0", new GameObject("ground"));
+		Bundle("tree_0_0", new WorldMapTreeRendererData { prefabs = new TreeMeshPrefab[0], childrenPos = new Vector3[0], childrenIndex = new byte[0] });
+		GameObject world = new GameObject("world");
+		world.SetActive(false);
+		TerrainSprite tile = new TerrainSprite(world.AddComponent<WorldMap>());
+		tile.Reload(new Vector2i(0, 0));
+		EngineLoop.Tick();
+		tile.Dispose();
+		Ticks(31);
+		Assert.False(Hugula.Loader.CacheManager.Contains("tree_0_0.u3d"));
+
+		Atlas atlas = new GameObject("atlas").AddComponent<Atlas>();
+		atlas.Mat = new Material(Shader.Find("atlas"));
+		GameObject go = new GameObject("house");
+		go.SetActive(false);
+		MapEnvBuildRenderer house = go.AddComponent<MapEnvBuildRenderer>();
+		house.atlas = atlas;
+		house.sprite = Sprite.Create(new Texture2D(8, 8), new Rect(0, 0, 8, 8), Vector2.zero);
+		go.SetActive(true);
+		Mesh mesh = MeshOf(_MEBManager.CreateOne(atlas).transform);
+		go.SetActive(false);
+		EngineLoop.Tick();
+		Assert.True(mesh == null);
+	}
+
+	[Fact]
 	public void TerrainQueriesReadTheHeightMapCellBlendingHeightsAndWrappingOutsideTheMap()
 	{
 		Assert.Equal(8.88f, WorldMap.GetHeightAt(new Vector3(0.5f, 0, 0)), 4);
@@ -427,6 +455,28 @@ public class MapTests : IDisposable
 		Assert.Equal("army", svr.doString("return over"));
 		EngineLoop.Tick();
 		Assert.Equal("army", svr.doString("return over"));
+	}
+
+	[Fact]
+	public void AMarchingLineGivenNoSegmentsMidRouteStaysWhereItIsPlacedWithoutErrors()
+	{
+		Marchingline m = Line();
+		m.CreateLine(new Vector3(10, 0, 10), new Vector3(20, 0, 10), new Vector3(10, 0, 10), new[] { new MarchingLineMoveData(3, 10) }, Color.white, false, false);
+		Ticks(30);
+		m.CreateLine(new Vector3(10, 0, 10), new Vector3(20, 0, 10), new Vector3(12, 0, 10), null, Color.white, false, false);
+		TextWriter stderr = Console.Error;
+		StringWriter log = new StringWriter();
+		Console.SetError(log);
+		try
+		{
+			Ticks(30);
+		}
+		finally
+		{
+			Console.SetError(stderr);
+		}
+		Assert.Equal("", log.ToString());
+		Assert.Equal(new Vector3(12, 0, 10), m.current3D);
 	}
 
 	[Fact]
@@ -578,6 +628,8 @@ public class MapTests : IDisposable
 		tom.RemoveChild(new List<TomSprite> { a, b });
 		EngineLoop.Tick();
 		Assert.Equal(new[] { 2, 0, 1, 2, 3, 0 }, mesh.triangles);
+		// The list overload tells whether any of the sprites was removed, not just the last.
+		Assert.True(tom.RemoveChild(new List<TomSprite> { c, a }));
 
 		// A world-map NPC takes 2 s over its path.
 		GameObject world = new GameObject("world");
