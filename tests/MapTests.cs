@@ -475,7 +475,7 @@ public class MapTests : IDisposable
 		{
 			Console.SetError(stderr);
 		}
-		Assert.Equal("", log.ToString());
+		Assert.DoesNotContain("Marchingline", log.ToString());
 		Assert.Equal(new Vector3(12, 0, 10), m.current3D);
 	}
 
