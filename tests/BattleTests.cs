@@ -48,6 +48,8 @@ public class BattleTests : IDisposable
     // the soldiers' renderer and the camera with its bloom.
     static BattleEntry Scene()
     {
+        // The soldiers' speeds, idles and attack intervals are random: a fixed seed makes each replay the same.
+        UnityEngine.Random.InitState(1);
         GameObject camGo = new GameObject("cam");
         camGo.tag = "MainCamera";
         GameObject root = new GameObject("battle");

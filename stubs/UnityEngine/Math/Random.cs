@@ -8,6 +8,12 @@ namespace UnityEngine
 	{
 		static readonly ThreadLocal<System.Random> source = new ThreadLocal<System.Random>(() => new System.Random());
 
+		/// <summary>Starts this thread's sequence again from the seed.</summary>
+		public static void InitState(int seed)
+		{
+			source.Value = new System.Random(seed);
+		}
+
 		/// <summary>An int in [min, max); min when they are equal; in (max, min] when max is below min.</summary>
 		public static int Range(int min, int max)
 		{
