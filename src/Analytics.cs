@@ -27,25 +27,25 @@ public class Analytics
 
     public static void ManifestReadStarted()
     {
-        AdjustProxy.TrackEvent("yssiff");
+        AdjustProxy.TrackEvent(AdjustProxy.ManifestReadStarted);
         PReport.TrackEvent("ManifestReadStarted ", 3000);
     }
 
     public static void OBBExist()
     {
-        AdjustProxy.TrackEvent("8n2uay");
+        AdjustProxy.TrackEvent(AdjustProxy.OBBExist);
         PReport.TrackEvent("OBBExist", 4000);
     }
 
     public static void OBBNotExist()
     {
-        AdjustProxy.TrackEvent("nctdz2");
+        AdjustProxy.TrackEvent(AdjustProxy.OBBNotExist);
         PReport.TrackEvent("OBBNotExist", 5000);
     }
 
     public static void Click2DownOBB()
     {
-        AdjustProxy.TrackEvent("2b10ht");
+        AdjustProxy.TrackEvent(AdjustProxy.Click2DownOBB);
         PReport.TrackEvent("Click2DownOBB", 6000);
     }
 
@@ -65,26 +65,26 @@ public class Analytics
 
     public static void OBBDownCompleted()
     {
-        AdjustProxy.TrackEvent("g6eh8i");
+        AdjustProxy.TrackEvent(AdjustProxy.OBBDownCompleted);
         PReport.TrackEvent("OBBDownCompleted", 9000);
     }
 
     public static void CheckExtractStarted()
     {
-        AdjustProxy.TrackEvent("kjm0pa");
+        AdjustProxy.TrackEvent(AdjustProxy.CheckExtractStarted);
         PReport.TrackEvent("CheckExtractStarted", 10000);
     }
 
     public static void ExtractStarted()
     {
-        AdjustProxy.TrackEvent("595sq0");
+        AdjustProxy.TrackEvent(AdjustProxy.ExtractStarted);
         // Reported as CheckDiskSucceed, with index 12000, which sits after NotEnoughDisk's 11000.
         PReport.TrackEvent("CheckDiskSucceed", 12000);
     }
 
     public static void NotEnoughDisk()
     {
-        AdjustProxy.TrackEvent("mtt868");
+        AdjustProxy.TrackEvent(AdjustProxy.ExtractNotStarted);
         PReport.TrackEvent("NotEnoughDisk", 11000);
     }
 
@@ -105,19 +105,19 @@ public class Analytics
 
     public static void ExtractCompleted()
     {
-        AdjustProxy.TrackEvent("qkt5o8");
+        AdjustProxy.TrackEvent(AdjustProxy.ExtractCompleted);
         PReport.TrackEvent("CheckExtract", 16000);
     }
 
     public static void BeginScene()
     {
-        AdjustProxy.TrackEvent("bzeqna");
+        AdjustProxy.TrackEvent(AdjustProxy.LoadSceneStarted);
         PReport.TrackEvent("BeginScene", 17000);
     }
 
     public static void LoadSceneSucceed()
     {
         // Only AdjustProxy receives this step.
-        AdjustProxy.TrackEvent("ad18qj");
+        AdjustProxy.TrackEvent(AdjustProxy.LoadSceneSucceed);
     }
 }
