@@ -18,7 +18,7 @@ public class MsdkDnsHelper
         {
             return;
         }
-        AndroidJavaObject currentActivity = (AndroidJavaObject)jc1.GetStatic<AndroidJavaObject>("currentActivity");
+        AndroidJavaObject currentActivity = jc1.GetStatic<AndroidJavaObject>("currentActivity");
         if (null == currentActivity)
         {
             return;
