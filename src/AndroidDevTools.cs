@@ -12,11 +12,11 @@ public class AndroidDevTools  {
 	/// </summary>
 	public static T CallJavaStatic<T>(string clz_JavaClazz,string method, params object[] args)
 	{
-        using (var currentActivity = new AndroidJavaClass(clz_JavaClazz))
+        using (var javaClass = new AndroidJavaClass(clz_JavaClazz))
 		{
-            if (currentActivity != null)
+            if (javaClass != null)
 			{
-				return currentActivity.CallStatic<T>(method, args);
+				return javaClass.CallStatic<T>(method, args);
             }
         }
         return default(T);
@@ -24,11 +24,11 @@ public class AndroidDevTools  {
 	
 	public static void CallJavaStatic(string clz_JavaClazz,string method, params object[] args)
 	{
-        using (var currentActivity = new AndroidJavaClass(clz_JavaClazz))
+        using (var javaClass = new AndroidJavaClass(clz_JavaClazz))
 		{
-            if (currentActivity != null)
+            if (javaClass != null)
 			{
-                currentActivity.CallStatic(method, args);
+                javaClass.CallStatic(method, args);
             }
         }
 	}

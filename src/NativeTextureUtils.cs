@@ -52,16 +52,16 @@ public class NativeTextureUtils
         
 		// The wrap mode reaches the loader as an id. Loop and any mode not listed give 0, and
 		// Clamp gives 1.
-		int texId = 0 ;
+		int wrapModeId = 0 ;
 		if(wrapMode == WrapMode.Loop){
-			texId = 0;
+			wrapModeId = 0;
 		}else if(wrapMode == WrapMode.Clamp){
-			texId = 1;
+			wrapModeId = 1;
 		}
 
 		// The loader returns the native texture handle as an int, which is widened to an IntPtr
 		// here.
-		nativeTexure.texturePtr = (System.IntPtr) NativeImageLoader.CallStatic<int>(methodName,new object[] { imagePath, false,texId });
+		nativeTexure.texturePtr = (System.IntPtr) NativeImageLoader.CallStatic<int>(methodName,new object[] { imagePath, false,wrapModeId });
         // The size, mipmap flag and format passed here must match the native texture the loader
         // built, because Unity only wraps that existing handle.
         nativeTexure.texture = Texture2D.CreateExternalTexture(nativeTexure.width, nativeTexure.height, nativeTexure.format, nativeTexure.useMipmap, true, nativeTexure.texturePtr);

@@ -12,7 +12,7 @@ public class PlayMovie : MonoBehaviour
 	public GameObject _logo;
 	public LoadingFirst _begin;
 
-	private Coroutine _loadLocalCoroutine;
+	private Coroutine _playVideoCoroutine;
 
 	private void Start()
 	{
@@ -24,12 +24,12 @@ public class PlayMovie : MonoBehaviour
 		Debug.Log("ShowMovieStatus");
 
 		// Any earlier playback coroutine is stopped so that only one runs.
-		if(_loadLocalCoroutine != null) 
+		if(_playVideoCoroutine != null) 
 		{
-			StopCoroutine(_loadLocalCoroutine);
+			StopCoroutine(_playVideoCoroutine);
 		}
 		
-		_loadLocalCoroutine = StartCoroutine(PlayVideoCoroutine());
+		_playVideoCoroutine = StartCoroutine(PlayVideoCoroutine());
 	}
 
 	/** play video */
