@@ -234,8 +234,7 @@ public class PReport
                 try
                 {
                     StreamReader reader = new StreamReader(stream);
-                    EventInfo infos = JsonUtility.FromJson<EventInfo>(reader.ReadToEnd());
-                    return infos;
+                    return JsonUtility.FromJson<EventInfo>(reader.ReadToEnd());
                 }
                 catch (Exception)
                 {
