@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 30 to 34: the map camera, the world map, marching lines, sprite meshes and the main city's
+/// The map camera, the world map, marching lines, sprite meshes and the main city's
 /// NPCs, in the frame loop and from Lua.
 /// </summary>
 public class MapTests : IDisposable

@@ -33,7 +33,7 @@ static class ReportProxy
 }
 
 /// <summary>
-/// Jobs 7 to 13: reporting and analytics, the native bridge, purchase, the game server connection,
+/// Reporting and analytics, the native bridge, purchase, the game server connection,
 /// the first-run unpack, the back key and the server console.
 /// </summary>
 public class PlatformTests : IDisposable

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Job 27: the tween and animation components in the frame loop.
+/// The tween and animation components in the frame loop.
 /// </summary>
 public class TweenTests : IDisposable
 {

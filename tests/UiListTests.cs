@@ -9,7 +9,7 @@ using UnityEngine.UI;
 using Xunit;
 using static UnityEngine.EventSystems.ExecuteEvents;
 
-/// <summary>Jobs 16 to 21: lists, layouts, tables, ticker, pages, groups, buttons and triggers.</summary>
+/// <summary>Lists, layouts, tables, ticker, pages, groups, buttons and triggers.</summary>
 public class UiListTests : IDisposable
 {
 	public UiListTests()
@@ -109,7 +109,7 @@ public class UiListTests : IDisposable
 	}
 
 	[Fact]
-	public void Job16_LuaListShowsRowsInTheMaskRecyclesThemAndSelectsOnClick()
+	public void LuaListShowsRowsInTheMaskRecyclesThemAndSelectsOnClick()
 	{
 		var go = UI("list", 300, 200);
 		var list = go.AddComponent<TList>();
@@ -246,7 +246,7 @@ public class UiListTests : IDisposable
 	}
 
 	[Fact]
-	public void Job17_LuaLayoutGivesForcedSizesThenSharesTheRestByPercent()
+	public void LuaLayoutGivesForcedSizesThenSharesTheRestByPercent()
 	{
 		var root = UI("layout", 200, 300);
 		var items = new TLayoutItem[3];
@@ -383,7 +383,7 @@ public class UiListTests : IDisposable
 	}
 
 	[Fact]
-	public void Job18_LuaDataBuildsTitlesAndAnOpenTitleLaysOutItsDetails()
+	public void LuaDataBuildsTitlesAndAnOpenTitleLaysOutItsDetails()
 	{
 		var go = UI("table", 400, 600);
 		var table = go.AddComponent<TileScrollTable>();
@@ -431,7 +431,7 @@ public class UiListTests : IDisposable
 	}
 
 	[Fact]
-	public void Job19_TickerSlidesInDropsRepeatsLiftsOldestAndEmpties()
+	public void TickerSlidesInDropsRepeatsLiftsOldestAndEmpties()
 	{
 		var root = UI("ticker", 300, 200);
 		root.SetActive(false);
@@ -466,7 +466,7 @@ public class UiListTests : IDisposable
 	}
 
 	[Fact]
-	public void Job20_LuaPageDotsShowTheWindowAndArrowsAndDotsTurnPages()
+	public void LuaPageDotsShowTheWindowAndArrowsAndDotsTurnPages()
 	{
 		var root = new GameObject("pages");
 		root.SetActive(false);
@@ -566,7 +566,7 @@ public class UiListTests : IDisposable
 	}
 
 	[Fact]
-	public void Job21_PressGrowsAndTintsClicksReachLuaDisablingRestores()
+	public void PressGrowsAndTintsClicksReachLuaDisablingRestores()
 	{
 		var go = new GameObject("button");
 		go.SetActive(false);

@@ -11,7 +11,7 @@ using Dialog = JavaSide.com.peldavex.warx.NPlayerActivity;
 using Object = UnityEngine.Object;
 
 /// <summary>
-/// Jobs 22 to 29: images, text, input fields, sliders, follow and attach, tweens and animation
+/// Images, text, input fields, sliders, follow and attach, tweens and animation
 /// triggers, the guide registry, materials and effects.
 /// </summary>
 public class UiWidgetTests : IDisposable

@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Date, vector, localization and tick jobs, reached as the game reaches them: from Lua through
+/// Date, vector, localization and tick classes, reached as the game reaches them: from Lua through
 /// their bindings, or as components in the frame loop.
 /// </summary>
 public class UtilTests : IDisposable
