@@ -5,11 +5,11 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Jobs whose files run on the engine stand-in alone.
+/// Classes that run on the engine stand-in alone.
 /// </summary>
-public class StandInJobsTests : IDisposable
+public class StandInTests : IDisposable
 {
-	public StandInJobsTests()
+	public StandInTests()
 	{
 		EngineLoop.Reset();
 	}
