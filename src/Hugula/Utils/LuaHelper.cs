@@ -12,7 +12,7 @@ namespace Hugula.Utils
     {
         public static GameObject Instantiate(GameObject original)
         {
-            return (GameObject)Object.Instantiate(original);
+            return Object.Instantiate(original);
         }
 
         /// <summary>
