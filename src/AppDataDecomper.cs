@@ -22,7 +22,7 @@ public class AppDataDecomper : MonoBehaviour
     [DllImport(dll,EntryPoint="GetDecodeProgress")]
     static extern private int GetDecodeProgress(ref int total,ref int current);
 
-    string stremingPath;
+    string streamingPath;
     string dataPath;
     string persistentDataPath;
     const string pkgName = "pkg.7z";
@@ -67,7 +67,7 @@ public class AppDataDecomper : MonoBehaviour
         {
             Directory.CreateDirectory(persistentDataPath);
         }
-        stremingPath = Application.streamingAssetsPath;
+        streamingPath = Application.streamingAssetsPath;
         StartExport();
     }
 
@@ -183,12 +183,12 @@ public class AppDataDecomper : MonoBehaviour
         step = 4;
     }
 
-    void ExtractFromStreamingAssets(string archvePath, string relativePathFrom, string to)
+    void ExtractFromStreamingAssets(string archivePath, string relativePathFrom, string to)
     {
 
-        // archvePath is the application package read as a zip, and the archive sits under
+        // archivePath is the application package read as a zip, and the archive sits under
         // "assets/" inside it.
-        using ZipFile file = new ZipFile(archvePath);
+        using ZipFile file = new ZipFile(archivePath);
         int index = file.FindEntry("assets/" + relativePathFrom, false);
         // If the entry is missing, this returns without creating the target file.
         if (index == -1) return;

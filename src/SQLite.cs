@@ -118,7 +118,7 @@ public class SQLite : ThreadWorkItem
                 {
                     res.Add(reader.GetName(i));
                 }
-                int roweCount = 1;
+                int rowCount = 1;
                 while (reader.Read())
                 {
                     for (int i = 0; i < fieldCount; i++)
@@ -127,17 +127,17 @@ public class SQLite : ThreadWorkItem
                         //cant's pass DBNull.Value
                         if (typeof(DBNull) == _val.GetType())
                         {
-                            roweCount--;
+                            rowCount--;
                             res.RemoveRange(res.Count - i, i);
                             break;
                         }
                         res.Add(_val);
                     }
-                    roweCount++;
+                    rowCount++;
                 }
                 // Inserted after reading, so the layout is [columns, rows, names…, values…]. The
                 // count starts at 1 and skips rows that contain a NULL.
-                res.Insert(1, roweCount);
+                res.Insert(1, rowCount);
                 reader.Close();
             }
             catch (Exception e)
