@@ -187,8 +187,7 @@ public class DragCamera : MonoBehaviour
     /// </summary>
     public void MoveTo(Vector3 pos)
     {
-        var val = transform.localPosition.y;
-        pos.y = val;
+        pos.y = transform.localPosition.y;
 
         if (pos.x < clipRange.xMin)
         {
@@ -241,8 +240,7 @@ public class DragCamera : MonoBehaviour
     /// <param name="max_dis">最小移动距离</param>
     public LTDescr CameraScollTo(Vector3 to, float time, float max_dis)
     {
-        var val = transform.localPosition.y;
-        to.y = val;
+        to.y = transform.localPosition.y;
         Vector3 from = transform.localPosition;
         float dis = Vector3.Distance(from, to);
         // Returns null when the target is closer than max_dis, so callers must accept a null
@@ -628,9 +626,8 @@ public class DragCamera : MonoBehaviour
         pressedUp = RayCast();
         upDownSqrMagnitude = (pressedPosition - pos).sqrMagnitude;
         if (pressedUp != null && pressedUp == pressed){
-            float delta = upDownSqrMagnitude;
             // The threshold is in squared pixels: 160 is about a 12.6 px radius.
-            if (delta <= clickDistanceFaultbitSquare)
+            if (upDownSqrMagnitude <= clickDistanceFaultbitSquare)
             {
                 bool success = false;//是否射中
                 Vector3 pos3 = GetRayFloorPoint (out success);
@@ -733,8 +730,7 @@ public class DragCamera : MonoBehaviour
     /// </summary>
     private Vector3 JudgeEdage()
     {
-        Vector3 camPos = transform.localPosition;
-        Vector3 d = JudgeEdageGap(camPos);
+        Vector3 d = JudgeEdageGap(transform.localPosition);
         transform.localPosition += d;
         return d;
     }
@@ -851,16 +847,16 @@ public class DragCamera : MonoBehaviour
 
     private GameObject RayCast()
     {
-        Ray camera_ray = cameraRay; RaycastHit hitObject;
+        RaycastHit hitObject;
         // A mask of 0 or below, including Nothing and Everything, casts against all layers. The
         // ray length is ent.
         if (dragLayerMask <= 0 &&
-            Physics.Raycast(camera_ray, out hitObject, ent))
+            Physics.Raycast(cameraRay, out hitObject, ent))
         {
             return hitObject.transform.gameObject;
         }
         else if (dragLayerMask > 0 &&
-            Physics.Raycast(camera_ray, out hitObject, ent, dragLayerMask))
+            Physics.Raycast(cameraRay, out hitObject, ent, dragLayerMask))
         {
             return hitObject.transform.gameObject; ;
         }
@@ -925,13 +921,11 @@ public class DragCamera : MonoBehaviour
     /// </summary>
     public void MoveToTarget(Vector3 pos, float t, float h, float s)
     {
-        float g = h;
-
         // Steps back from the focus point against the camera's view to height h, giving a rig
         // position that frames it.
         Vector3 dir = this.dragCamera.transform.forward * -1;
 
-        pos = T2MMath.GetPlaneCrossPoint(new Ray(pos, dir), g);
+        pos = T2MMath.GetPlaneCrossPoint(new Ray(pos, dir), h);
         pos.y = base.transform.position.y;
 
         Transform tParent = base.transform.parent;

@@ -36,7 +36,7 @@ public class MapTowerShootManager : MonoBehaviour {
     private void Awake() {
         troopUnderAttackObjPools = new EasyObjectPool<GameObject>(
             () => {
-                var obj = GameObject.Instantiate(troopUnderAttackPrefab) as GameObject;
+                var obj = GameObject.Instantiate(troopUnderAttackPrefab);
                 obj.transform.SetParent(transform, true);
                 obj.SetActive(false);
                 return obj;
@@ -45,20 +45,20 @@ public class MapTowerShootManager : MonoBehaviour {
                 GameObject.Destroy(o);
             });
 
-        kingCityUnderAttackObj = GameObject.Instantiate(kingCityUnderAttackPrefab) as GameObject;
+        kingCityUnderAttackObj = GameObject.Instantiate(kingCityUnderAttackPrefab);
         kingCityUnderAttackObj.transform.SetParent(transform, true);
         kingCityUnderAttackObj.transform.position = kingCityPos;
         kingCityUnderAttackObj.SetActive(false);
 
         for (int i = 0; i < 4; i++) {
-            var attackObj = GameObject.Instantiate(fortressAttackPrefab) as GameObject;
+            var attackObj = GameObject.Instantiate(fortressAttackPrefab);
             attackObj.transform.SetParent(transform, true);
             attackObj.SetActive(false);
             fortressAttackObjs.Add(attackObj);
         }
 
         for (int i = 0; i < 4; i++) {
-            var attackObj = GameObject.Instantiate(towerAttackPrefab) as GameObject;
+            var attackObj = GameObject.Instantiate(towerAttackPrefab);
             attackObj.transform.SetParent(transform, true);
             attackObj.SetActive(false);
             towerAttackObjs.Add(attackObj);

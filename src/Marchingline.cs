@@ -161,13 +161,12 @@ public class Marchingline : MonoBehaviour {
     public void InitLine()
     {
         mesh.Clear();
-        float pixelDistance = totalDistance;
 
         Vector3 forward = dir3D;//方向
         Vector3 direct = Vector3.Cross(forward, Vector3.up);//垂直于方向的向量
         Vector3 begin = start3D;//起始点
         Vector3 final = end3D;//结束点
-        float step2 = step / pixelDistance / 2;
+        float step2 = step / totalDistance / 2;
         // The -1000 start value makes the first sample always differ, so at least one
         // cross-section is added.
         float prevHead = -1000;

@@ -16,8 +16,7 @@ public class PathManager : MonoBehaviour {
         Vector3 localPosition = this.transform.position - this.offset;
         localPosition.y = 0;
         this.rolePic.localPosition = localPosition;
-        Vector3 dir3 = this.transform.forward;
-        this.rolePic.dir3 = dir3;
+        this.rolePic.dir3 = this.transform.forward;
     }
 
     /**

@@ -215,8 +215,7 @@ public class TerrainSprite
                 return;
 
             var data = (WorldMapTreeRendererData)x.data;
-            Vector3 positions = Vector3.zero;
-            trees.ResetMesh(positions, data.prefabs, data.childrenPos, data.childrenIndex);
+            trees.ResetMesh(Vector3.zero, data.prefabs, data.childrenPos, data.childrenIndex);
             // Only tree requests are recorded, so Clear subtracts just those counts.
             reqs.Add(x.keyHashCode);
             CountMananger.Add(x.keyHashCode);

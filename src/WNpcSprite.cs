@@ -77,8 +77,7 @@ public class WNpcSprite : WBossSoldier
 
     static public WNpcSprite GetOne()
     {
-        var go = new WNpcSprite(Color.white);
-        return go;
+        return new WNpcSprite(Color.white);
     }
     static public WNpcSprite CreateFollowOne(Vector3 offset, float scale, WAnimationRolePic parentSprite, int actionIndex, string atlasName, params string[] actions)
     {
