@@ -74,7 +74,7 @@ public class CityAlphaHitTest : MonoBehaviour
         prevAlpha = 0;
         toAlpha = 0;
         StopAllCoroutines();
-        float th = (int)LODCtrl.level > 1 ? 2.5f : 0;
+        float th = LODCtrl.level > LODLevel.Mid ? 2.5f : 0;
         ChangeAlpha(1, th);
     }
 

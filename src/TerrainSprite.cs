@@ -149,7 +149,7 @@ public class TerrainSprite
             trees.gameObject.SetActive(false);
         isLoading = true;
         var group = BundleGroundQueue.Get();
-        group.priority = 0x7fffffff;
+        group.priority = int.MaxValue;
         group.onComplete = CheckLoadCount;
         group.Enqueue(LoadMesh());
         if (LODCtrl.level > LODLevel.Low)

@@ -179,10 +179,10 @@ public class WorldMap : MonoBehaviour
     {
         this.gameObject.SetActive(true);
         weatherManager.UpdatePos(new Vector3(x, 0, y));
-        int centerX = (int)x / 80;
-        int centerY = (int)y / 80;
-        float offsetX = x % 80f;
-        float offsetY = y % 80f;
+        int centerX = (int)x / mapTileSize;
+        int centerY = (int)y / mapTileSize;
+        float offsetX = x % mapTileSize;
+        float offsetY = y % mapTileSize;
         if (offsetX < 40f)
         {
             centerX--;
