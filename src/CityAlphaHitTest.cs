@@ -74,8 +74,8 @@ public class CityAlphaHitTest : MonoBehaviour
         prevAlpha = 0;
         toAlpha = 0;
         StopAllCoroutines();
-        float th = LODCtrl.level > LODLevel.Mid ? 2.5f : 0;
-        ChangeAlpha(1, th);
+        float fadeSpeed = LODCtrl.level > LODLevel.Mid ? 2.5f : 0;
+        ChangeAlpha(1, fadeSpeed);
     }
 
     void OnDestroy()

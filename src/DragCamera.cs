@@ -615,8 +615,8 @@ public class DragCamera : MonoBehaviour
 
             
             // The event gets the total offset since the press, not this frame's step.
-            Vector2 flagTest2 = TMathf.V3t2(worldDif);
-            DealMoveEvent(ref flagTest2);
+            Vector2 moveDelta = TMathf.V3t2(worldDif);
+            DealMoveEvent(ref moveDelta);
         }
     }
 
@@ -674,8 +674,8 @@ public class DragCamera : MonoBehaviour
             // Forced false for this call so DealMoveEvent reports a drop at release; it is then
             // set from the coasting speed.
             isMoving = false;
-            Vector2 flagTest = Vector2.zero;
-            DealMoveEvent(ref flagTest);
+            Vector2 noMove = Vector2.zero;
+            DealMoveEvent(ref noMove);
             if (currentSpeed <= 0)
                 isMoving = false;
             else
@@ -712,16 +712,16 @@ public class DragCamera : MonoBehaviour
             if (currentSpeed <= 0)
             {
                 isMoving = false;
-                Vector2 flagTest = Vector2.zero;
-                DealMoveEvent(ref flagTest);
+                Vector2 noMove = Vector2.zero;
+                DealMoveEvent(ref noMove);
                 return;
             }
             Vector3 delta = currentSpeed * currentDir * Time.deltaTime;
             transform.localPosition += delta;
             // The rig is clamped after the step, but the reported delta is the unclamped step.
             JudgeEdage();
-            Vector2 flagTest2 = TMathf.V3t2(delta);
-            DealMoveEvent(ref flagTest2);
+            Vector2 moveDelta = TMathf.V3t2(delta);
+            DealMoveEvent(ref moveDelta);
         }
     }
 
@@ -848,15 +848,14 @@ public class DragCamera : MonoBehaviour
     private GameObject RayCast()
     {
         RaycastHit hitObject;
-        // A mask of 0 or below, including Nothing and Everything, casts against all layers. The
-        // ray length is ent.
+        // A mask of 0 or below, including Nothing and Everything, casts against all layers.
         if (dragLayerMask <= 0 &&
-            Physics.Raycast(cameraRay, out hitObject, ent))
+            Physics.Raycast(cameraRay, out hitObject, rayLength))
         {
             return hitObject.transform.gameObject;
         }
         else if (dragLayerMask > 0 &&
-            Physics.Raycast(cameraRay, out hitObject, ent, dragLayerMask))
+            Physics.Raycast(cameraRay, out hitObject, rayLength, dragLayerMask))
         {
             return hitObject.transform.gameObject; ;
         }
@@ -903,7 +902,7 @@ public class DragCamera : MonoBehaviour
         isfloor = false;
         // Floor layers win; otherwise the ground plane is used, and isfloor tells which one
         // supplied the point.
-        if (Physics.Raycast(this.cameraRay, out hitObject, ent, this.floorLayerMask))
+        if (Physics.Raycast(this.cameraRay, out hitObject, rayLength, this.floorLayerMask))
         {
             pos3 = hitObject.point;
             isfloor = true;
@@ -978,7 +977,7 @@ public class DragCamera : MonoBehaviour
     private Vector2 pressedPosition;                        //touch 按下屏幕的二维坐标。
     private Vector2 touch1last = new Vector2();      //移动中的touchs数值
     private Vector2 touch2last = new Vector2();
-    private float ent = 500.0f; //射线长度
+    private float rayLength = 500.0f; //射线长度
     private float clickDistanceFaultbitSquare = 160; //点击偏差 
 
     private bool tweenMovingFlag = false;

@@ -55,16 +55,16 @@ public class MapEnvBuildRenderer : MonoBehaviour
         {
             float width = s.rect.width;
             float height = s.rect.height;
-            float eggw = s.pivot.x - s.rect.width / 2;
-            float eggh = s.pivot.y - s.rect.height / 2;
+            float pivotDx = s.pivot.x - s.rect.width / 2;
+            float pivotDy = s.pivot.y - s.rect.height / 2;
             float minWidth = width / fixRatioWidth;
-            Vector3 eggOffset = new Vector3(-eggw, -eggh) / fixRatioWidth;
+            Vector3 pivotOffset = new Vector3(-pivotDx, -pivotDy) / fixRatioWidth;
             Vector2 minBottomSize = new Vector2(minWidth, height / width * minWidth) * 0.5f;
 
-            verts[0] = new Vector3(-minBottomSize.x, -minBottomSize.y) + eggOffset;
-            verts[1] = new Vector3(minBottomSize.x, -minBottomSize.y) + eggOffset;
-            verts[2] = new Vector3(-minBottomSize.x, minBottomSize.y) + eggOffset;
-            verts[3] = new Vector3(minBottomSize.x, minBottomSize.y) + eggOffset;
+            verts[0] = new Vector3(-minBottomSize.x, -minBottomSize.y) + pivotOffset;
+            verts[1] = new Vector3(minBottomSize.x, -minBottomSize.y) + pivotOffset;
+            verts[2] = new Vector3(-minBottomSize.x, minBottomSize.y) + pivotOffset;
+            verts[3] = new Vector3(minBottomSize.x, minBottomSize.y) + pivotOffset;
         }
         GetSpriteUV(s, ref vs);
     }

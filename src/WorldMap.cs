@@ -51,9 +51,9 @@ public class WorldMap : MonoBehaviour
     public List<TerrainSprite> sprites = new List<TerrainSprite>();
 
     //周围地形骨架
-    private List<Vector2i> temp = new List<Vector2i>();
+    private List<Vector2i> tilesToLoad = new List<Vector2i>();
 
-    private List<TerrainSprite> temp2 = new List<TerrainSprite>();
+    private List<TerrainSprite> reusedSprites = new List<TerrainSprite>();
 
     /// <summary>
     /// Starts at int.MinValue so that the first GoTo never matches and always loads tiles.
@@ -125,45 +125,46 @@ public class WorldMap : MonoBehaviour
         int originCenterIndex_x = newCenterIndex.x;
         int originCenterIndex_y = newCenterIndex.y;
 
-        temp.Clear();
-        temp2.Clear();
-        temp.Add(new Vector2i(originCenterIndex_x, originCenterIndex_y));
-        temp.Add(new Vector2i(originCenterIndex_x + 1, originCenterIndex_y));
-        temp.Add(new Vector2i(originCenterIndex_x, originCenterIndex_y + 1));
-        temp.Add(new Vector2i(originCenterIndex_x + 1, originCenterIndex_y + 1));
+        tilesToLoad.Clear();
+        reusedSprites.Clear();
+        tilesToLoad.Add(new Vector2i(originCenterIndex_x, originCenterIndex_y));
+        tilesToLoad.Add(new Vector2i(originCenterIndex_x + 1, originCenterIndex_y));
+        tilesToLoad.Add(new Vector2i(originCenterIndex_x, originCenterIndex_y + 1));
+        tilesToLoad.Add(new Vector2i(originCenterIndex_x + 1, originCenterIndex_y + 1));
 
         //查找是否有现成的 TerrainSprite 可以用
-        for (int i = temp.Count - 1; i >= 0; i--)
+        for (int i = tilesToLoad.Count - 1; i >= 0; i--)
         {
-            Vector2i val = temp[i];
+            Vector2i val = tilesToLoad[i];
             for (int j = sprites.Count - 1; j >= 0; j--)
             {
                 //查找一模一样的
                 if (sprites[j].EqualId(val))
                 {
-                    temp.RemoveAt(i);
+                    tilesToLoad.RemoveAt(i);
                     sprites[j].UpdatePos(val);
-                    temp2.Add(sprites[j]);
+                    reusedSprites.Add(sprites[j]);
                     sprites.RemoveAt(j);
                     break;
                 }
             }
         }
 
-        // Each match removed one sprite and one tile, so sprites now holds exactly temp.Count free
-        // sprites. Sprite i loads temp[i], and the reused ones are appended after.
-        loadCount = temp.Count;
+        // Each match removed one sprite and one tile, so sprites now holds exactly
+        // tilesToLoad.Count free sprites. Sprite i loads tilesToLoad[i], and the reused ones are
+        // appended after.
+        loadCount = tilesToLoad.Count;
         // Receives 0 when all four tiles were reused.
         if (OnStartLoad != null) { OnStartLoad.call(loadCount); }
 
         //加载not exit list
-        for (int i = 0; i < temp.Count; i++)
+        for (int i = 0; i < tilesToLoad.Count; i++)
         {
-            sprites[i].Reload(temp[i]);
+            sprites[i].Reload(tilesToLoad[i]);
         }
 
         //加载exist list
-        sprites.AddRange(temp2);
+        sprites.AddRange(reusedSprites);
 
         this.centerIndex = newCenterIndex;
     }
