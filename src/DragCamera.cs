@@ -153,7 +153,7 @@ public class DragCamera : MonoBehaviour
 
     private DragType dragType;
 
-    private DragObject drageObject;
+    private DragObject dragObject;
 
     
 
@@ -479,7 +479,7 @@ public class DragCamera : MonoBehaviour
             // Pushes the rig back inside only when the scale does not shrink.
             if (scal_max)
             {
-                transform.localPosition += JudgeEdage();
+                transform.localPosition += JudgeEdge();
             }
 
         }
@@ -514,7 +514,7 @@ public class DragCamera : MonoBehaviour
             DragObject dobj = pressed.GetComponent<DragObject>();
             if (dobj != null && dobj.canDrag)
             {
-                drageObject = dobj;
+                dragObject = dobj;
                 dragType = DragType.DragObject;
                 lastDragGameObjectPos = pressed.transform.localPosition;
             }
@@ -531,7 +531,7 @@ public class DragCamera : MonoBehaviour
                 startDownWorldPos = GetCameraRayPointOfPlane(pos);
                 prevWorldPos = startDownWorldPos;
                 rootStartWorldPos = transform.localPosition;
-                drageObject = null;
+                dragObject = null;
                 dragType = DragType.DragCamera;
                 isMoving = true;
             }
@@ -547,17 +547,17 @@ public class DragCamera : MonoBehaviour
     /// </summary>
     private void OnDraging(Vector2 delta)
     {
-        if (drageObject != null && !locked)
+        if (dragObject != null && !locked)
         {
             bool success = false;//是否射中
 
             Vector3 screenPoint = GetRayFloorPoint(out success);
             
-            var v3 = drageObject.offset;
+            var v3 = dragObject.offset;
             v3.y = 0.0f;
             var pos = screenPoint + v3;
 
-            pos += JudgeEdageGap(pos);
+            pos += JudgeEdgeGap(pos);
             if (success)
             {
                 pos.y += v3.y;
@@ -567,7 +567,7 @@ public class DragCamera : MonoBehaviour
             }
            
                        
-            drageObject.transform.localPosition = pos;
+            dragObject.transform.localPosition = pos;
 
             // Floor, unlike truncation, puts -0.5 in cell -1. The event fires only when the floor
             // point changes cell. The floor point, not the offset object position, is stored.
@@ -578,7 +578,7 @@ public class DragCamera : MonoBehaviour
 
             if (x != nx || nz != z)
             {
-                Hugula.UGUIExtend.UGUIEvent.onDragHandle(this.drageObject, screenPoint);
+                Hugula.UGUIExtend.UGUIEvent.onDragHandle(this.dragObject, screenPoint);
                 lastDragGameObjectPos = screenPoint;
             }
         }
@@ -601,9 +601,9 @@ public class DragCamera : MonoBehaviour
             // under the finger.
             transform.localPosition = rootStartWorldPos - worldDif;
 
-            // JudgeEdage clamps the rig and returns its correction, which is folded into this
+            // JudgeEdge clamps the rig and returns its correction, which is folded into this
             // velocity sample.
-            newWorldPos += JudgeEdage();
+            newWorldPos += JudgeEdge();
 
 
             totalMoveDistanceInFrame[moveCacheIndex] = newWorldPos - prevWorldPos;
@@ -681,7 +681,7 @@ public class DragCamera : MonoBehaviour
             else
                 isMoving = true;
         }
-        drageObject = null;
+        dragObject = null;
         isDowning = false;
         dragType = DragType.None;
     }
@@ -719,7 +719,7 @@ public class DragCamera : MonoBehaviour
             Vector3 delta = currentSpeed * currentDir * Time.deltaTime;
             transform.localPosition += delta;
             // The rig is clamped after the step, but the reported delta is the unclamped step.
-            JudgeEdage();
+            JudgeEdge();
             Vector2 moveDelta = TMathf.V3t2(delta);
             DealMoveEvent(ref moveDelta);
         }
@@ -728,9 +728,9 @@ public class DragCamera : MonoBehaviour
     /// <summary>
     /// 确保边缘
     /// </summary>
-    private Vector3 JudgeEdage()
+    private Vector3 JudgeEdge()
     {
-        Vector3 d = JudgeEdageGap(transform.localPosition);
+        Vector3 d = JudgeEdgeGap(transform.localPosition);
         transform.localPosition += d;
         return d;
     }
@@ -739,7 +739,7 @@ public class DragCamera : MonoBehaviour
     /// </summary>
     /// <param name="v"></param>
     /// <returns></returns>
-    private Vector3 JudgeEdageGap(Vector3 v)
+    private Vector3 JudgeEdgeGap(Vector3 v)
     {
         // Offset that brings v into the clip rect, zero when inside. For xMin 0 and v.x -3 it
         // gives x 3.

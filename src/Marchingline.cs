@@ -373,8 +373,8 @@ public class Marchingline : MonoBehaviour {
 
                 // A role lying behind start3D along the route is hidden. A role exactly at start3D
                 // normalizes to zero, gives a dot of 0 and stays visible.
-                var belindDir = (role.localPosition - start3D).normalized;
-                if(Vector3.Dot(belindDir,dir3D) >= 0f)
+                var behindDir = (role.localPosition - start3D).normalized;
+                if(Vector3.Dot(behindDir,dir3D) >= 0f)
                 {
                     role.active = true;
                 }

@@ -75,7 +75,7 @@ public static class T2MHeightMapManager
         return (GetInfo(uv) & 4) != 0;
     }
 
-    public static int GetBlcokInfo(Vector2 uv)
+    public static int GetBlockInfo(Vector2 uv)
     {
         return (GetInfo(uv) >> 3) & 3;
     }

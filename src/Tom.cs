@@ -385,7 +385,7 @@ public class TomRenderer : MonoBehaviour
 	DynamicTomRenderer parent;
 	bool isDynamic = false;
 	int atlasKeyCode = -1;
-	bool isMarkDestory = false;
+	bool isMarkDestroy = false;
 
 	/// <summary>
 	/// isCreateShadowRenderer is cleared because DynamicInit builds no shadow renderer. isInit
@@ -445,7 +445,7 @@ public class TomRenderer : MonoBehaviour
 		// again once the asset has arrived and its count has been added.
 		if (isInit == false)//动态资源没有加载出来
 		{
-			isMarkDestory = true;
+			isMarkDestroy = true;
 			return;
 		}
 		// This releases the count that LoadAtlas added for the same keyHashCode. The two calls
@@ -471,7 +471,7 @@ public class TomRenderer : MonoBehaviour
 			atlas[0].Init();
 			atlasKeyCode = req.keyHashCode;
 			DynamicLoadFinish();
-			if (isMarkDestory == true)
+			if (isMarkDestroy == true)
 			{
 				ClearDynamicRenderer();
 			}
@@ -510,7 +510,7 @@ public class TomRenderer : MonoBehaviour
 	public Vector3 bounds = new Vector3(1280, 100, 1280);
 	public int sortOrder = 0;
 	public float shadowScale = 1;
-	protected TomRenderer shadowRenerer;
+	protected TomRenderer shadowRenderer;
 	public List<TomSprite> children;
 	public Texture2D lutTex;
 	Vector3 prevRenderCameraPos;
@@ -560,15 +560,15 @@ public class TomRenderer : MonoBehaviour
 			// The shadow renderer is built with isCreateShadowRenderer false so it does not create
 			// a shadow of its own. Its sortOrder is one lower so it draws beneath the sprites.
 			// shadowAtlas must be set, because its Init reads atlas.Length.
-			shadowRenerer = shadowObject.AddComponent<TomRenderer>();
-			shadowRenerer.renderCamera = this.renderCamera;
-			shadowRenerer.isBillboard = this.isBillboard;
-			shadowRenerer.isSort = false;
-			shadowRenerer.isCreateShadowRenderer = false;
-			shadowRenerer.atlas = this.shadowAtlas;
-			shadowRenerer.bounds = this.bounds;
-			shadowRenerer.sortOrder = sortOrder - 1;
-			shadowRenerer.Init(true);
+			shadowRenderer = shadowObject.AddComponent<TomRenderer>();
+			shadowRenderer.renderCamera = this.renderCamera;
+			shadowRenderer.isBillboard = this.isBillboard;
+			shadowRenderer.isSort = false;
+			shadowRenderer.isCreateShadowRenderer = false;
+			shadowRenderer.atlas = this.shadowAtlas;
+			shadowRenderer.bounds = this.bounds;
+			shadowRenderer.sortOrder = sortOrder - 1;
+			shadowRenderer.Init(true);
 		}
 	}
 
@@ -592,13 +592,13 @@ public class TomRenderer : MonoBehaviour
 		ResetChildrenInfo();
 		if (isCreateShadowRenderer)
 		{
-			shadowRenerer.renderCamera = this.renderCamera;
+			shadowRenderer.renderCamera = this.renderCamera;
 
 			// The constructor links the shadow back through child.shadow, which RemoveChild and
 			// SetAlpha rely on. renderCamera must be set whenever shadows are created.
 			TomShadowSprite shadow = new TomShadowSprite(child, shadowScale);
 			shadow.sortTransform = renderCamera.transform;
-			shadowRenerer.AddChild(shadow, index);
+			shadowRenderer.AddChild(shadow, index);
 		}
 
 	}
@@ -619,7 +619,7 @@ public class TomRenderer : MonoBehaviour
 			{
 				TomShadowSprite shadow = new TomShadowSprite(child[i], shadowScale);
 				shadow.sortTransform = renderCamera.transform;
-				shadowRenerer.AddChild(shadow, index);
+				shadowRenderer.AddChild(shadow, index);
 			}
 		}
 		ResetChildrenInfo();
@@ -629,7 +629,7 @@ public class TomRenderer : MonoBehaviour
 		bool b = children.Remove(child);
 		if (isCreateShadowRenderer)
 		{
-			shadowRenerer.RemoveChild(child.shadow);
+			shadowRenderer.RemoveChild(child.shadow);
 		}
 		ResetChildrenInfo();
 		return b;
@@ -643,7 +643,7 @@ public class TomRenderer : MonoBehaviour
 
 			if (isCreateShadowRenderer)
 			{
-				shadowRenerer.RemoveChild(child[i].shadow);
+				shadowRenderer.RemoveChild(child[i].shadow);
 			}
 		}
 		ResetChildrenInfo();
@@ -654,7 +654,7 @@ public class TomRenderer : MonoBehaviour
 		children.Clear();
 		if (isCreateShadowRenderer)
 		{
-			shadowRenerer.Clear();
+			shadowRenderer.Clear();
 		}
 		ResetChildrenInfo();
 		Update();

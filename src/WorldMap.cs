@@ -294,7 +294,7 @@ public class WorldMap : MonoBehaviour
     {
         float u = GetUvSource(worldPos.x);
         float v = GetUvSource(worldPos.z);
-        return T2MHeightMapManager.GetBlcokInfo(new Vector2(u, v));
+        return T2MHeightMapManager.GetBlockInfo(new Vector2(u, v));
     }
 
     /// <summary>
