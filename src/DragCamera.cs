@@ -153,7 +153,7 @@ public class DragCamera : MonoBehaviour
 
     private DragType dragType;
 
-    private DragObject drageObject;
+    private DragObject dragObject;
 
     
 
@@ -187,8 +187,7 @@ public class DragCamera : MonoBehaviour
     /// </summary>
     public void MoveTo(Vector3 pos)
     {
-        var val = transform.localPosition.y;
-        pos.y = val;
+        pos.y = transform.localPosition.y;
 
         if (pos.x < clipRange.xMin)
         {
@@ -241,8 +240,7 @@ public class DragCamera : MonoBehaviour
     /// <param name="max_dis">最小移动距离</param>
     public LTDescr CameraScollTo(Vector3 to, float time, float max_dis)
     {
-        var val = transform.localPosition.y;
-        to.y = val;
+        to.y = transform.localPosition.y;
         Vector3 from = transform.localPosition;
         float dis = Vector3.Distance(from, to);
         // Returns null when the target is closer than max_dis, so callers must accept a null
@@ -481,7 +479,7 @@ public class DragCamera : MonoBehaviour
             // Pushes the rig back inside only when the scale does not shrink.
             if (scal_max)
             {
-                transform.localPosition += JudgeEdage();
+                transform.localPosition += JudgeEdge();
             }
 
         }
@@ -516,7 +514,7 @@ public class DragCamera : MonoBehaviour
             DragObject dobj = pressed.GetComponent<DragObject>();
             if (dobj != null && dobj.canDrag)
             {
-                drageObject = dobj;
+                dragObject = dobj;
                 dragType = DragType.DragObject;
                 lastDragGameObjectPos = pressed.transform.localPosition;
             }
@@ -533,7 +531,7 @@ public class DragCamera : MonoBehaviour
                 startDownWorldPos = GetCameraRayPointOfPlane(pos);
                 prevWorldPos = startDownWorldPos;
                 rootStartWorldPos = transform.localPosition;
-                drageObject = null;
+                dragObject = null;
                 dragType = DragType.DragCamera;
                 isMoving = true;
             }
@@ -549,17 +547,17 @@ public class DragCamera : MonoBehaviour
     /// </summary>
     private void OnDraging(Vector2 delta)
     {
-        if (drageObject != null && !locked)
+        if (dragObject != null && !locked)
         {
             bool success = false;//是否射中
 
             Vector3 screenPoint = GetRayFloorPoint(out success);
             
-            var v3 = drageObject.offset;
+            var v3 = dragObject.offset;
             v3.y = 0.0f;
             var pos = screenPoint + v3;
 
-            pos += JudgeEdageGap(pos);
+            pos += JudgeEdgeGap(pos);
             if (success)
             {
                 pos.y += v3.y;
@@ -569,7 +567,7 @@ public class DragCamera : MonoBehaviour
             }
            
                        
-            drageObject.transform.localPosition = pos;
+            dragObject.transform.localPosition = pos;
 
             // Floor, unlike truncation, puts -0.5 in cell -1. The event fires only when the floor
             // point changes cell. The floor point, not the offset object position, is stored.
@@ -580,7 +578,7 @@ public class DragCamera : MonoBehaviour
 
             if (x != nx || nz != z)
             {
-                Hugula.UGUIExtend.UGUIEvent.onDragHandle(this.drageObject, screenPoint);
+                Hugula.UGUIExtend.UGUIEvent.onDragHandle(this.dragObject, screenPoint);
                 lastDragGameObjectPos = screenPoint;
             }
         }
@@ -603,9 +601,9 @@ public class DragCamera : MonoBehaviour
             // under the finger.
             transform.localPosition = rootStartWorldPos - worldDif;
 
-            // JudgeEdage clamps the rig and returns its correction, which is folded into this
+            // JudgeEdge clamps the rig and returns its correction, which is folded into this
             // velocity sample.
-            newWorldPos += JudgeEdage();
+            newWorldPos += JudgeEdge();
 
 
             totalMoveDistanceInFrame[moveCacheIndex] = newWorldPos - prevWorldPos;
@@ -617,8 +615,8 @@ public class DragCamera : MonoBehaviour
 
             
             // The event gets the total offset since the press, not this frame's step.
-            Vector2 flagTest2 = TMathf.V3t2(worldDif);
-            DealMoveEvent(ref flagTest2);
+            Vector2 moveDelta = TMathf.V3t2(worldDif);
+            DealMoveEvent(ref moveDelta);
         }
     }
 
@@ -628,9 +626,8 @@ public class DragCamera : MonoBehaviour
         pressedUp = RayCast();
         upDownSqrMagnitude = (pressedPosition - pos).sqrMagnitude;
         if (pressedUp != null && pressedUp == pressed){
-            float delta = upDownSqrMagnitude;
             // The threshold is in squared pixels: 160 is about a 12.6 px radius.
-            if (delta <= clickDistanceFaultbitSquare)
+            if (upDownSqrMagnitude <= clickDistanceFaultbitSquare)
             {
                 bool success = false;//是否射中
                 Vector3 pos3 = GetRayFloorPoint (out success);
@@ -677,14 +674,14 @@ public class DragCamera : MonoBehaviour
             // Forced false for this call so DealMoveEvent reports a drop at release; it is then
             // set from the coasting speed.
             isMoving = false;
-            Vector2 flagTest = Vector2.zero;
-            DealMoveEvent(ref flagTest);
+            Vector2 noMove = Vector2.zero;
+            DealMoveEvent(ref noMove);
             if (currentSpeed <= 0)
                 isMoving = false;
             else
                 isMoving = true;
         }
-        drageObject = null;
+        dragObject = null;
         isDowning = false;
         dragType = DragType.None;
     }
@@ -715,26 +712,25 @@ public class DragCamera : MonoBehaviour
             if (currentSpeed <= 0)
             {
                 isMoving = false;
-                Vector2 flagTest = Vector2.zero;
-                DealMoveEvent(ref flagTest);
+                Vector2 noMove = Vector2.zero;
+                DealMoveEvent(ref noMove);
                 return;
             }
             Vector3 delta = currentSpeed * currentDir * Time.deltaTime;
             transform.localPosition += delta;
             // The rig is clamped after the step, but the reported delta is the unclamped step.
-            JudgeEdage();
-            Vector2 flagTest2 = TMathf.V3t2(delta);
-            DealMoveEvent(ref flagTest2);
+            JudgeEdge();
+            Vector2 moveDelta = TMathf.V3t2(delta);
+            DealMoveEvent(ref moveDelta);
         }
     }
 
     /// <summary>
     /// 确保边缘
     /// </summary>
-    private Vector3 JudgeEdage()
+    private Vector3 JudgeEdge()
     {
-        Vector3 camPos = transform.localPosition;
-        Vector3 d = JudgeEdageGap(camPos);
+        Vector3 d = JudgeEdgeGap(transform.localPosition);
         transform.localPosition += d;
         return d;
     }
@@ -743,7 +739,7 @@ public class DragCamera : MonoBehaviour
     /// </summary>
     /// <param name="v"></param>
     /// <returns></returns>
-    private Vector3 JudgeEdageGap(Vector3 v)
+    private Vector3 JudgeEdgeGap(Vector3 v)
     {
         // Offset that brings v into the clip rect, zero when inside. For xMin 0 and v.x -3 it
         // gives x 3.
@@ -851,16 +847,15 @@ public class DragCamera : MonoBehaviour
 
     private GameObject RayCast()
     {
-        Ray camera_ray = cameraRay; RaycastHit hitObject;
-        // A mask of 0 or below, including Nothing and Everything, casts against all layers. The
-        // ray length is ent.
+        RaycastHit hitObject;
+        // A mask of 0 or below, including Nothing and Everything, casts against all layers.
         if (dragLayerMask <= 0 &&
-            Physics.Raycast(camera_ray, out hitObject, ent))
+            Physics.Raycast(cameraRay, out hitObject, rayLength))
         {
             return hitObject.transform.gameObject;
         }
         else if (dragLayerMask > 0 &&
-            Physics.Raycast(camera_ray, out hitObject, ent, dragLayerMask))
+            Physics.Raycast(cameraRay, out hitObject, rayLength, dragLayerMask))
         {
             return hitObject.transform.gameObject; ;
         }
@@ -907,7 +902,7 @@ public class DragCamera : MonoBehaviour
         isfloor = false;
         // Floor layers win; otherwise the ground plane is used, and isfloor tells which one
         // supplied the point.
-        if (Physics.Raycast(this.cameraRay, out hitObject, ent, this.floorLayerMask))
+        if (Physics.Raycast(this.cameraRay, out hitObject, rayLength, this.floorLayerMask))
         {
             pos3 = hitObject.point;
             isfloor = true;
@@ -925,13 +920,11 @@ public class DragCamera : MonoBehaviour
     /// </summary>
     public void MoveToTarget(Vector3 pos, float t, float h, float s)
     {
-        float g = h;
-
         // Steps back from the focus point against the camera's view to height h, giving a rig
         // position that frames it.
         Vector3 dir = this.dragCamera.transform.forward * -1;
 
-        pos = T2MMath.GetPlaneCrossPoint(new Ray(pos, dir), g);
+        pos = T2MMath.GetPlaneCrossPoint(new Ray(pos, dir), h);
         pos.y = base.transform.position.y;
 
         Transform tParent = base.transform.parent;
@@ -984,7 +977,7 @@ public class DragCamera : MonoBehaviour
     private Vector2 pressedPosition;                        //touch 按下屏幕的二维坐标。
     private Vector2 touch1last = new Vector2();      //移动中的touchs数值
     private Vector2 touch2last = new Vector2();
-    private float ent = 500.0f; //射线长度
+    private float rayLength = 500.0f; //射线长度
     private float clickDistanceFaultbitSquare = 160; //点击偏差 
 
     private bool tweenMovingFlag = false;
