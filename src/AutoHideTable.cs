@@ -45,14 +45,14 @@ public class AutoHideTable : MonoBehaviour
     float realScaleTime;
     float hidePos;
     bool isDequeue;
-    Queue q = new Queue();
+    Queue waitQueue = new Queue();
     bool isScroll = true;
     /// <summary>
-    /// isState1 means an entry is sliding in. isState2 means the list is full, so new entries wait
+    /// isSliding means an entry is sliding in. isFull means the list is full, so new entries wait
     /// for a scroll.
     /// </summary>
-    bool isState1;
-    bool isState2;
+    bool isSliding;
+    bool isFull;
     float hidePro;
     int maxCount;
     float curStartPos;
@@ -84,8 +84,8 @@ public class AutoHideTable : MonoBehaviour
 
     public void AddItem(object table)
     {
-        q.Enqueue(table);
-        if (!isState1 && !isState2)
+        waitQueue.Enqueue(table);
+        if (!isSliding && !isFull)
         {
             maxCount = 0;
             realUpTime = upTime;
@@ -98,9 +98,9 @@ public class AutoHideTable : MonoBehaviour
         {
             // Speeds up only on a new backlog maximum inside [startAcc, endAcc). With 3 and 15, a
             // backlog of 14 scales every time by 1 - 11/24, about 0.54.
-            if (q.Count > maxCount && q.Count >= startAcc && q.Count < endAcc)
+            if (waitQueue.Count > maxCount && waitQueue.Count >= startAcc && waitQueue.Count < endAcc)
             {
-                maxCount = q.Count;
+                maxCount = waitQueue.Count;
                 var pro = 1 - (maxCount - startAcc) / ((endAcc - startAcc) * 2);
                 realUpTime = upTime * pro;
                 realHideTime = hideTime * pro;
@@ -120,7 +120,7 @@ public class AutoHideTable : MonoBehaviour
         GameObject clone;
         // Entries must be LuaTables, and a null is dropped. onCompareData must be set, as it runs
         // whenever another entry is queued or one was shown before.
-        var t = (SLua.LuaTable)q.Dequeue();
+        var t = (SLua.LuaTable)waitQueue.Dequeue();
         if (t == null)
         {
             return;
@@ -131,21 +131,21 @@ public class AutoHideTable : MonoBehaviour
         {
             if (onCompareData(prevShowTable, t))
             {
-                if (q.Count > 0)
+                if (waitQueue.Count > 0)
                 {
                     ShowItem();
                 }
                 return;
             }
         }
-        isState1 = true;
+        isSliding = true;
         prevShowTable = t;
-        while (q.Count > 0)
+        while (waitQueue.Count > 0)
         {
-            var peek = (SLua.LuaTable)q.Peek();
+            var peek = (SLua.LuaTable)waitQueue.Peek();
             if (onCompareData(peek, t))
             {
-                q.Dequeue();
+                waitQueue.Dequeue();
             }
             else
             {
@@ -196,20 +196,20 @@ public class AutoHideTable : MonoBehaviour
             .setEase(LeanTweenType.linear)
             .setOnComplete(() =>
             {
-                isState1 = false;
+                isSliding = false;
 
                 if (onItemShow != null)
                 {
                     onItemShow(clone);
                 }
 
-                if (itemList.Count < visibleItemCount && q.Count > 0 && isState2 == false)
+                if (itemList.Count < visibleItemCount && waitQueue.Count > 0 && isFull == false)
                 {
                     ShowItem();
                 }
                 else if (itemList.Count == visibleItemCount)
                 {
-                    isState2 = true;
+                    isFull = true;
                 }
                 if (listCount == 0)
                 {
@@ -253,14 +253,14 @@ public class AutoHideTable : MonoBehaviour
                 });
                 // The removal freed one slot, so the next entry enters now unless one is already
                 // sliding, and the list stays full.
-                if (q.Count > 0 && itemList.Count == visibleItemCount - 1 && isState1 == false)
+                if (waitQueue.Count > 0 && itemList.Count == visibleItemCount - 1 && isSliding == false)
                 {
                     ShowItem();
-                    isState2 = true;
+                    isFull = true;
                 }
                 else
                 {
-                    isState2 = false;
+                    isFull = false;
                 }
             })
             .setOnComplete(() =>
@@ -299,7 +299,7 @@ public class AutoHideTable : MonoBehaviour
         onTableHide = null;
 
         prevShowTable = null;
-        q.Clear();
+        waitQueue.Clear();
 
         foreach (var item in itemList)
         {

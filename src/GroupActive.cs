@@ -128,9 +128,9 @@ public class GroupActive : MonoBehaviour
         {
             int count = objArray.Length;
             GameObject obj;
-            for (int howCalled = 0; howCalled < count; howCalled++)
+            for (int i = 0; i < count; i++)
             {
-                obj = objArray[howCalled];
+                obj = objArray[i];
                 if (obj != null)
                 {
                     obj.SetActive(active);

@@ -19,9 +19,9 @@ public class SlideTrigger : MonoBehaviour {
     bool IsPointerOn(Vector2 pos)
     {
         //只检查一次
-        if(flag)
+        if(needRaycast)
         {
-            flag = false;
+            needRaycast = false;
             //触发射线检测
             pointEvent.position = pos;
             overList.Clear();    //需先清空ovlist
@@ -65,7 +65,7 @@ public class SlideTrigger : MonoBehaviour {
     /// </summary>
     void LateUpdate()
     {
-        flag = true;
+        needRaycast = true;
     }
-    private static bool flag = true;
+    private static bool needRaycast = true;
 }
