@@ -20,12 +20,12 @@ public class BuildLvLayout : MonoBehaviour
             // Children are laid side by side from x = 0 by width. Inactive children still take
             // space, but only active ones count toward height. Every child must be a
             // RectTransform.
-            RectTransform transform = (RectTransform)childRoot.GetChild(i);
-            transform.anchoredPosition = new Vector2(xOffset, 0);
-            xOffset += transform.sizeDelta.x;
-            if(transform.sizeDelta.y > maxY && transform.gameObject.activeSelf)
+            RectTransform child = (RectTransform)childRoot.GetChild(i);
+            child.anchoredPosition = new Vector2(xOffset, 0);
+            xOffset += child.sizeDelta.x;
+            if(child.sizeDelta.y > maxY && child.gameObject.activeSelf)
             {
-                maxY = transform.sizeDelta.y;
+                maxY = child.sizeDelta.y;
             }
         }
         // Only height changes: the tallest active child plus padding, e.g. 80 + 10 = 90.

@@ -23,13 +23,13 @@ public class TListCircleDataItem : TListDataItem
   {
     Vector2 anchoredPosition = this.rt.anchoredPosition;
     anchoredPosition.y = -this.shouldPos;
-    float num = anchoredPosition.y - this.size / 2f;
+    float centerY = anchoredPosition.y - this.size / 2f;
     Rect rect = (this.parent.transform as RectTransform).rect;
-    float f = Mathf.Abs(rect.height / 2f + num);
-    float num2 = (this.parent as TCircleList).length;
-    float num3 = Mathf.Max(rect.height / 2f, rect.width * num2);
-    float num4 = Mathf.Sqrt(num3 * num3 - f * f);
-    anchoredPosition.x = -num4 + num3;
+    float distance = Mathf.Abs(rect.height / 2f + centerY);
+    float length = (this.parent as TCircleList).length;
+    float radius = Mathf.Max(rect.height / 2f, rect.width * length);
+    float halfChord = Mathf.Sqrt(radius * radius - distance * distance);
+    anchoredPosition.x = -halfChord + radius;
     this.rt.anchoredPosition = anchoredPosition;
     this.UpdateSize();
   }

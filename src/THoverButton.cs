@@ -44,10 +44,10 @@ public class THoverButton : TButton, IBeginDragHandler, IDragHandler, IEndDragHa
     {
       // Limits are half the canvas size minus half the button size, measured from the parent's
       // origin. For example, canvas width 1080 and button width 100 clamp x to [-490, 490].
-      float num = this.canvas_rt.sizeDelta.x / 2f - this.rt.sizeDelta.x / 2f;
-      float num2 = this.canvas_rt.sizeDelta.y / 2f - this.rt.sizeDelta.y / 2f;
-      vector.x = Mathf.Clamp(vector.x, -num, num);
-      vector.y = Mathf.Clamp(vector.y, -num2, num2);
+      float maxX = this.canvas_rt.sizeDelta.x / 2f - this.rt.sizeDelta.x / 2f;
+      float maxY = this.canvas_rt.sizeDelta.y / 2f - this.rt.sizeDelta.y / 2f;
+      vector.x = Mathf.Clamp(vector.x, -maxX, maxX);
+      vector.y = Mathf.Clamp(vector.y, -maxY, maxY);
       this.rt.anchoredPosition = vector;
     }
   }
@@ -92,12 +92,12 @@ public class THoverButton : TButton, IBeginDragHandler, IDragHandler, IEndDragHa
       {
         // Pressure is scaled so that 80% of the maximum already reads as 1. For example, with max
         // 4, pressure 2 gives 0.625 and 3.5 gives 1. Each touch inside the rect fires separately.
-        float num = touch.maximumPossiblePressure * 0.8f;
-        float num2 = touch.pressure;
-        num2 = Mathf.Min(num, num2) / num;
+        float fullPressure = touch.maximumPossiblePressure * 0.8f;
+        float pressure = touch.pressure;
+        pressure = Mathf.Min(fullPressure, pressure) / fullPressure;
         if (this.pressureChange != null)
         {
-          this.pressureChange(num2);
+          this.pressureChange(pressure);
         }
       }
     }

@@ -31,7 +31,7 @@ public class TiledCircleLayOut : MonoBehaviour
     {
 		// Angle in radians between neighbours. Example: offset 20 and radius 200 give 0.05.
 		float stepA =  offset/(radius*2);
-		Vector2 radio = toCenter.normalized*radius;
+		Vector2 center = toCenter.normalized*radius;
 		Vector3 stepAxis = Vector3.right;
 		//construct orignal axis
 		if(toCenter.x == 0)
@@ -57,14 +57,14 @@ public class TiledCircleLayOut : MonoBehaviour
 			if (Math.Abs (step) < 0.0001) 
 			{
 				Vector2 direction = (toCenter * -1).normalized;
-				t.localPosition = radio + direction * radius;
+				t.localPosition = center + direction * radius;
 			} else 
 			{
 				// A maxMagnitudeDelta of 0 only turns the direction. A negative step turns away
 				// from stepAxis, which spreads children to both sides.
 				Vector3 v = Vector3.RotateTowards ((-1*toCenter), stepAxis, stepA * step, 0);
 				Vector2 direction = new Vector2 (v.x, v.y).normalized;
-				t.localPosition = radio + direction*radius;
+				t.localPosition = center + direction*radius;
 
 			}
 		}

@@ -296,7 +296,7 @@ public class TiledGridLayOut : UIBehaviour, ILayoutElement, ILayoutGroup, ILayou
         if (direction == TileDirection.Horizontal) return;
 
         BetterList<RectTransform> lines = new BetterList<RectTransform>();
-        BetterList<float> othersMaxHeight = new BetterList<float>();
+        BetterList<float> othersMaxWidth = new BetterList<float>();
         newHeight = padding.top;
         RectTransform trans;
 
@@ -317,7 +317,7 @@ public class TiledGridLayOut : UIBehaviour, ILayoutElement, ILayoutGroup, ILayou
                 if (lines.size >= lineCount || (i + 1 >= max))//有限循环方式
                 {
                     float tempW = SetListHorizontal(lines, maxIndex);
-                    othersMaxHeight.Add(tempW);
+                    othersMaxWidth.Add(tempW);
                     newHeight += height + offset.y;
                     height = 0;
                     maxIndex = 0;
@@ -330,18 +330,18 @@ public class TiledGridLayOut : UIBehaviour, ILayoutElement, ILayoutGroup, ILayou
         if (lines.size > 0)
         {
             float tempW = SetListHorizontal(lines, maxIndex);
-            othersMaxHeight.Add(tempW);
+            othersMaxWidth.Add(tempW);
             newHeight += height + offset.y;
             height = 0;
             maxIndex = 0;
             lines.Clear();
         }
         newWidth = 0;
-        for (int i = 0, max = othersMaxHeight.size; i < max; i++)
+        for (int i = 0, max = othersMaxWidth.size; i < max; i++)
         {
-            if (newWidth < othersMaxHeight[i])
+            if (newWidth < othersMaxWidth[i])
             {
-                newWidth = othersMaxHeight[i];
+                newWidth = othersMaxWidth[i];
             }
         }
         // Drops the trailing gap and adds bottom padding, as in the horizontal pass.
@@ -374,7 +374,7 @@ public class TiledGridLayOut : UIBehaviour, ILayoutElement, ILayoutGroup, ILayou
         // The reference item is placed at the current line inset. With bKeepLine its resulting x
         // becomes the shared x of the whole line.
         list[maxIndex].SetInsetAndSizeFromParentEdge(RectTransform.Edge.Left, newWidth, list[maxIndex].rect.width);
-        float height = list[maxIndex].localPosition.x;//一行同水位。
+        float lineX = list[maxIndex].localPosition.x;//一行同水位。
         float py = padding.top;
         for (int j = 0, maxJ = list.size; j < maxJ; j++)
         {
@@ -382,7 +382,7 @@ public class TiledGridLayOut : UIBehaviour, ILayoutElement, ILayoutGroup, ILayou
             if (bKeepLine)
             {
                 Vector3 pos = list[j].localPosition;
-                pos.x = height;
+                pos.x = lineX;
                 list[j].localPosition = pos;
             }
             else
@@ -414,7 +414,7 @@ public class TiledGridLayOut : UIBehaviour, ILayoutElement, ILayoutGroup, ILayou
         // Same as SetListVertical with the axes swapped: the shared value is y and items advance
         // along x.
         list[maxIndex].SetInsetAndSizeFromParentEdge(RectTransform.Edge.Top, newHeight, list[maxIndex].rect.height);
-        float height = list[maxIndex].localPosition.y;//一行同水位。
+        float lineY = list[maxIndex].localPosition.y;//一行同水位。
         float pw = padding.left;
         for (int j = 0, maxJ = list.size; j < maxJ; j++)
         {
@@ -422,7 +422,7 @@ public class TiledGridLayOut : UIBehaviour, ILayoutElement, ILayoutGroup, ILayou
             if (bKeepLine)
             {
                 Vector3 pos = list[j].localPosition;
-                pos.y = height;
+                pos.y = lineY;
                 list[j].localPosition = pos;
             }
             else
