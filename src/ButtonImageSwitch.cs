@@ -33,7 +33,7 @@ public class ButtonImageSwitch : MonoBehaviour ,IPointerDownHandler,IPointerUpHa
 		// are applied by name through it.
 		if(ie == null){
 			ie = gameObject.AddComponent<ImageExtension>();
-			ie.relativeImage = (TImage)(Object)image;
+			ie.relativeImage = (TImage)image;
 		}
 		if(image != null){
 			if(btn.interactable){

@@ -103,7 +103,7 @@ public class TLayout : UIBehaviour
 		for(int i = 0; i < items.Count; ++i)
 		{
 			TLayoutItem item = items[i];
-			RectTransform itemRect = ((MonoBehaviour)item).transform as RectTransform;
+			RectTransform itemRect = item.transform as RectTransform;
 			if(null != itemRect)
 			{
 				float scaleFactor = 1.0f;
@@ -152,7 +152,7 @@ public class TLayout : UIBehaviour
 				
 				for(int i = 0; i < items.Count; ++i)
 				{
-					RectTransform itemRect = ((MonoBehaviour)items[i]).transform as RectTransform;
+					RectTransform itemRect = items[i].transform as RectTransform;
 					if(null != itemRect)
 					{
 						if(items[i].forceSize > 0)
@@ -174,7 +174,7 @@ public class TLayout : UIBehaviour
 				
 				for(int i = 0; i < items.Count; ++i)
 				{
-					RectTransform itemRect = ((MonoBehaviour)items[i]).transform as RectTransform;
+					RectTransform itemRect = items[i].transform as RectTransform;
 					if(null != itemRect)
 					{
 						if(items[i].forceSize > 0)
@@ -194,7 +194,7 @@ public class TLayout : UIBehaviour
 			// When forced sizes fill or exceed the space, non-forced items collapse to 0.
 			for(int i = 0; i < items.Count; ++i)
 			{
-				RectTransform itemRect = ((MonoBehaviour)items[i]).transform as RectTransform;
+				RectTransform itemRect = items[i].transform as RectTransform;
 				if(null != itemRect)
 				{
 					items[i].shouldSize = items[i].forceSize * (_dir == TLayoutDirection.Horizontal ? itemRect.localScale.x : itemRect.localScale.y);
@@ -206,7 +206,7 @@ public class TLayout : UIBehaviour
 		Vector2 itempos = Vector2.zero;
 		for(int i = 0; i < items.Count; ++i)
 		{
-			RectTransform itemRect = (RectTransform)((MonoBehaviour)(items[i])).transform;
+			RectTransform itemRect = (RectTransform)items[i].transform;
 			
 			//anchor都是在左上角
 			

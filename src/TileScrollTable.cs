@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using System.Collections.Generic;
 using Hugula.UGUIExtend;
 using SLua;
 
