@@ -29,13 +29,13 @@ public class ButtonGroup : MonoBehaviour
 			s.SetGroup(this);
 	    }
 			
-        UpdateGrpoup();
+        UpdateGroup();
 
 	}
 	/// <summary>
 	/// 更新分组
 	/// </summary>
-	void UpdateGrpoup()
+	void UpdateGroup()
 	{
 		if (buttonGroup != null && buttonGroup.Length > 0)
 		{
@@ -60,7 +60,7 @@ public class ButtonGroup : MonoBehaviour
         if (index <= buttonGroup.Length)
         {
             onIndex = index;
-            UpdateGrpoup();
+            UpdateGroup();
         }
     }
 

@@ -18,12 +18,12 @@ public class ScaleScroll : MonoBehaviour
     private Vector2 lastPos;
     private Vector2 lastStep;
     private Vector2 beginPos;
-    private Vector2 inertaVec;
+    private Vector2 inertiaVec;
 
     private bool isBeginOn;
     private PointerEventData pointEvent;
     private List<RaycastResult> overList;
-    private float SCALE_FACOTR = 0.05f;//滚动缩放系数
+    private float SCALE_FACTOR = 0.05f;//滚动缩放系数
     private float screenRatio;
     private float lastDis;
 
@@ -41,12 +41,12 @@ public class ScaleScroll : MonoBehaviour
     void OnDisable()
     {
         // Clears inertia so scrolling does not resume on re-enable.
-        inertaVec = Vector2.zero;
+        inertiaVec = Vector2.zero;
     }
 	// Use this for initialization
 	void Start () 
     {
-        inertaVec = Vector2.zero;
+        inertiaVec = Vector2.zero;
         canMove = true;
         clickEnable = true;
         lastDis = 0.0f;
@@ -159,7 +159,7 @@ public class ScaleScroll : MonoBehaviour
                     {
                         // Release velocity is the last movement step, scaled by 0.35 and by the
                         // screen ratio, and seeds the inertia.
-                        inertaVec = lastStep * 0.35f / screenRatio;
+                        inertiaVec = lastStep * 0.35f / screenRatio;
                         dragReap = false;
                     }
                 }
@@ -186,7 +186,7 @@ public class ScaleScroll : MonoBehaviour
                 }
                 float dis = Vector2.Distance(pos1, touch2.position);
                 // E.g. fingers spreading 100 pixels at ratio 1 gives 100 * 0.02 * 0.05 = 0.1.
-                onScrollScale((dis - lastDis) * 0.02f * SCALE_FACOTR/screenRatio);
+                onScrollScale((dis - lastDis) * 0.02f * SCALE_FACTOR/screenRatio);
                 lastDis = Vector2.Distance(pos1, touch2.position);
             }
         }
@@ -199,15 +199,15 @@ public class ScaleScroll : MonoBehaviour
 
     void LateUpdate()
     {
-        if (inertaVec != Vector2.zero)
+        if (inertiaVec != Vector2.zero)
         {
             // Inertia shrinks by 0.93 each frame and stops below 1.5; a start of 10 lasts about 27
             // frames.
-            onScrollMove(inertaVec * 0.93f);
-            inertaVec = inertaVec * 0.93f;
-            if (inertaVec.magnitude < 1.5f)
+            onScrollMove(inertiaVec * 0.93f);
+            inertiaVec = inertiaVec * 0.93f;
+            if (inertiaVec.magnitude < 1.5f)
             {
-                inertaVec = Vector2.zero;
+                inertiaVec = Vector2.zero;
             }
         }
     }

@@ -10,7 +10,7 @@ public class THoverButton : TButton, IBeginDragHandler, IDragHandler, IEndDragHa
 {
   private RectTransform rt;
   private Canvas canvas;
-  private bool isDraging;
+  private bool isDragging;
   private RectTransform canvas_rt;
   private int status;
   public System.Action<float> pressureChange;
@@ -35,7 +35,7 @@ public class THoverButton : TButton, IBeginDragHandler, IDragHandler, IEndDragHa
   }
   public void OnBeginDrag(PointerEventData eventData)
   {
-    this.isDraging = true;
+    this.isDragging = true;
   }
   public void OnDrag(PointerEventData eventData)
   {
@@ -53,7 +53,7 @@ public class THoverButton : TButton, IBeginDragHandler, IDragHandler, IEndDragHa
   }
   public void OnEndDrag(PointerEventData eventData)
   {
-    this.isDraging = false;
+    this.isDragging = false;
   }
   public override void OnPointerDown(PointerEventData eventData)
   {
@@ -104,9 +104,9 @@ public class THoverButton : TButton, IBeginDragHandler, IDragHandler, IEndDragHa
   }
   public override void OnPointerClick(PointerEventData eventData)
   {
-    // Unity's input module sends the click before OnEndDrag, so isDraging is still true when a
+    // Unity's input module sends the click before OnEndDrag, so isDragging is still true when a
     // drag ends here.
-    if (!this.isDraging)
+    if (!this.isDragging)
     {
       base.OnPointerClick(eventData);
     }
