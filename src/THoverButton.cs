@@ -10,7 +10,7 @@ public class THoverButton : TButton, IBeginDragHandler, IDragHandler, IEndDragHa
 {
   private RectTransform rt;
   private Canvas canvas;
-  private bool isDraging;
+  private bool isDragging;
   private RectTransform canvas_rt;
   private int status;
   public System.Action<float> pressureChange;
@@ -35,7 +35,7 @@ public class THoverButton : TButton, IBeginDragHandler, IDragHandler, IEndDragHa
   }
   public void OnBeginDrag(PointerEventData eventData)
   {
-    this.isDraging = true;
+    this.isDragging = true;
   }
   public void OnDrag(PointerEventData eventData)
   {
@@ -44,16 +44,16 @@ public class THoverButton : TButton, IBeginDragHandler, IDragHandler, IEndDragHa
     {
       // Limits are half the canvas size minus half the button size, measured from the parent's
       // origin. For example, canvas width 1080 and button width 100 clamp x to [-490, 490].
-      float num = this.canvas_rt.sizeDelta.x / 2f - this.rt.sizeDelta.x / 2f;
-      float num2 = this.canvas_rt.sizeDelta.y / 2f - this.rt.sizeDelta.y / 2f;
-      vector.x = Mathf.Clamp(vector.x, -num, num);
-      vector.y = Mathf.Clamp(vector.y, -num2, num2);
+      float maxX = this.canvas_rt.sizeDelta.x / 2f - this.rt.sizeDelta.x / 2f;
+      float maxY = this.canvas_rt.sizeDelta.y / 2f - this.rt.sizeDelta.y / 2f;
+      vector.x = Mathf.Clamp(vector.x, -maxX, maxX);
+      vector.y = Mathf.Clamp(vector.y, -maxY, maxY);
       this.rt.anchoredPosition = vector;
     }
   }
   public void OnEndDrag(PointerEventData eventData)
   {
-    this.isDraging = false;
+    this.isDragging = false;
   }
   public override void OnPointerDown(PointerEventData eventData)
   {
@@ -92,21 +92,21 @@ public class THoverButton : TButton, IBeginDragHandler, IDragHandler, IEndDragHa
       {
         // Pressure is scaled so that 80% of the maximum already reads as 1. For example, with max
         // 4, pressure 2 gives 0.625 and 3.5 gives 1. Each touch inside the rect fires separately.
-        float num = touch.maximumPossiblePressure * 0.8f;
-        float num2 = touch.pressure;
-        num2 = Mathf.Min(num, num2) / num;
+        float fullPressure = touch.maximumPossiblePressure * 0.8f;
+        float pressure = touch.pressure;
+        pressure = Mathf.Min(fullPressure, pressure) / fullPressure;
         if (this.pressureChange != null)
         {
-          this.pressureChange(num2);
+          this.pressureChange(pressure);
         }
       }
     }
   }
   public override void OnPointerClick(PointerEventData eventData)
   {
-    // Unity's input module sends the click before OnEndDrag, so isDraging is still true when a
+    // Unity's input module sends the click before OnEndDrag, so isDragging is still true when a
     // drag ends here.
-    if (!this.isDraging)
+    if (!this.isDragging)
     {
       base.OnPointerClick(eventData);
     }
