@@ -17,75 +17,72 @@ public class AIBattleArrowManager : MonoBehaviour
         List<int> indexs = new List<int>();
         List<Vector2> uvs = new List<Vector2>();
 
-        Vector3 final = (end - start).normalized;
-        Vector3 world = Vector3.down;
+        Vector3 direction = (end - start).normalized;
 
-        Vector3 target = end;
-
-        Vector3 delta1 = Vector3.Cross(final, world);
-        float distance = Vector3.Distance(target, start);
-        float delta11 = 0;
+        Vector3 side = Vector3.Cross(direction, Vector3.down);
+        float distance = Vector3.Distance(end, start);
+        float along = 0;
         float uvDelta = 0;
 
-        // The uv9.x and uv9.y cap regions keep their proportions. delta13 is where the head cap
-        // ends, delta14 is where the tail cap starts, and the middle stretches between them.
-        float delta12 = hws * distance / pointWidth;
-        float delta13 = uv9.x * pointWidth / hws;
-        float delta14 = distance - (1 - uv9.y) * pointWidth / hws;
+        // The uv9.x and uv9.y cap regions keep their proportions. headEnd is where the head cap
+        // ends, tailStart is where the tail cap starts, and the middle stretches between them.
+        float capScale = hws * distance / pointWidth;
+        float headEnd = uv9.x * pointWidth / hws;
+        float tailStart = distance - (1 - uv9.y) * pointWidth / hws;
         while (true)
         {
-            bool end0 = false;
+            bool isLast = false;
             // The last sample is clamped to the full distance, so the ribbon always ends exactly
             // at end.
-            if (delta11 >= distance)
+            if (along >= distance)
             {
-                delta11 = distance;
-                end0 = true;
+                along = distance;
+                isLast = true;
             }
-            float delta1tmp = delta11 / distance;
-            Vector3 p = GetBezierPoint(start, crossPoint, target, delta1tmp) - transform.position;
+            float t = along / distance;
+            Vector3 p = GetBezierPoint(start, crossPoint, end, t) - transform.position;
 
-            verts.Add(p + delta1 * pointWidth * -0.5f);
-            verts.Add(p + delta1 * pointWidth * 0.5f);
+            verts.Add(p + side * pointWidth * -0.5f);
+            verts.Add(p + side * pointWidth * 0.5f);
 
             // When the ribbon is too short for both caps, uv runs linearly from 0 to 1.
             if (pointWidth / distance > hws)
             {
-                uvDelta = delta1tmp;
+                uvDelta = t;
             }
-            else if (delta11 < delta13)
+            else if (along < headEnd)
             {
-                uvDelta = delta1tmp * delta12;
+                uvDelta = t * capScale;
             }
-            else if (delta11 < delta14)
+            else if (along < tailStart)
             {
-                uvDelta = Mathf.Lerp(uv9.x, uv9.y, ((delta11 - delta13) / (delta14 - delta13)));
+                uvDelta = Mathf.Lerp(uv9.x, uv9.y, ((along - headEnd) / (tailStart - headEnd)));
             }
             else
             {
-                uvDelta = 1f - (1f - delta1tmp) * delta12;
+                uvDelta = 1f - (1f - t) * capScale;
             }
             uvs.Add(new Vector2(uvDelta, 0));
             uvs.Add(new Vector2(uvDelta, 1));
 
             // From the second sample on, two triangles join the previous vertex pair to the new
             // one. doubleFace adds the reverse winding for the back side.
-            if (delta11 != 0)
+            if (along != 0)
             {
-                int tmp = verts.Count - 4;
+                int prev = verts.Count - 4;
                 indexs.AddRange(new int[]{
-                    tmp + 3, tmp,tmp + 2, tmp + 3,tmp + 1,tmp});
+                    prev + 3, prev,prev + 2, prev + 3,prev + 1,prev});
                 if (doubleFace)
                 {
                     indexs.AddRange(new int[]{
-                        tmp + 2, tmp,tmp + 3,
-                        tmp, tmp + 1,tmp + 3
+                        prev + 2, prev,prev + 3,
+                        prev, prev + 1,prev + 3
                     });
                 }
             }
 
-            if (end0) break;
-            delta11 += delta;
+            if (isLast) break;
+            along += delta;
         }
 
         mesh.vertices = verts.ToArray();
@@ -111,11 +108,11 @@ public class AIBattleArrowManager : MonoBehaviour
     {
         ShaderRefresh.RefeshMat(mat);
         float delta = 0;
-        float sub = 5;
+        float acceleration = 5;
         float speed = 0;
         while (true)
         {
-            speed += sub * Time.deltaTime;
+            speed += acceleration * Time.deltaTime;
             delta += Time.deltaTime * speed;
             if (delta >= 1)
             {
