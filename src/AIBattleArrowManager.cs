@@ -89,7 +89,7 @@ public class AIBattleArrowManager : MonoBehaviour
         mesh.triangles = indexs.ToArray();
         mesh.uv = uvs.ToArray();
 
-        GameObject go = (GameObject)GameObject.Instantiate(prefab);
+        GameObject go = GameObject.Instantiate(prefab);
         go.transform.SetParent(transform);
         go.transform.localPosition = Vector3.zero;
         go.transform.GetComponent<MeshFilter>().sharedMesh = mesh;

@@ -220,7 +220,7 @@ public class BattleRoleBase
                 // The hit or shot lands at the midpoint of the attack clip, then the other half of
                 // the clip plays out.
                 float time = sprite.GetRestTime()*0.5f;
-                yield return new WaitForSeconds((float)time);
+                yield return new WaitForSeconds(time);
                 if (kind == BattleArmyKindDefine.Gong || kind == BattleArmyKindDefine.Che)
                 {
                     int kind = 0;
@@ -241,7 +241,7 @@ public class BattleRoleBase
                 yield return new WaitForSeconds(time);
                 sprite.isLoop = true;
                 ChangeSpeedNAnim(0);
-                yield return new WaitForSeconds((float)Random.Range(attackInterval.x, attackInterval.y));
+                yield return new WaitForSeconds(Random.Range(attackInterval.x, attackInterval.y));
             }
             else
             {
@@ -249,7 +249,7 @@ public class BattleRoleBase
                 // target.
                 if (currentAction != WRoleActionDefine.Run)
                 {
-                    if ((int)(this.kind) == (int)BattleArmyKindDefine.Bu || this.kind == BattleArmyKindDefine.Qi)
+                    if (this.kind == BattleArmyKindDefine.Bu || this.kind == BattleArmyKindDefine.Qi)
                     {
                         ChangeSpeedNAnim(speed);
                     }

@@ -24,7 +24,7 @@ public class BattleSkillEffectManager : MonoBehaviour
 
     public void AddSoldierSkill(BattleSoldier soldier)
     {
-        GameObject o = (GameObject)Instantiate(soldierSkillPrefab);
+        GameObject o = Instantiate(soldierSkillPrefab);
         o.transform.SetParent(transform);
         ParticleSystemPlayer player = o.GetComponent<ParticleSystemPlayer>();
         player.PlayOnce(0f);
