@@ -82,8 +82,8 @@ public class BattleKindGroup
         }
 
         // The hero's depth is mirrored by parent.dir.y. Its x is random within ±300.
-        int dir = -(startPos + setting.distance);
-        Vector3 pos3 = new Vector3(Random.Range(-300, 300), 0, dir * parent.dir.y);
+        int heroDepth = -(startPos + setting.distance);
+        Vector3 heroPos = new Vector3(Random.Range(-300, 300), 0, heroDepth * parent.dir.y);
         // This 200 is the same gap that is added to the depth returned at the end.
         startPos += 200;
         int maxHeight = 0;
@@ -117,7 +117,7 @@ public class BattleKindGroup
             int rmd = Random.Range(0, children.Count);
             hero = new BattleHero();
             hero.InitHero(children[rmd], heroObj.GetComponent<WAnimationRoleHero>(), BattleSettings.ins.heroSettings[camp + kind / 2]);
-            hero.localPosition = pos3;
+            hero.localPosition = heroPos;
             children[rmd].children.Add(hero);
         }
         // Depth used is the setting distance plus the tallest group plus the 200 gap.

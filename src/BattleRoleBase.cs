@@ -16,11 +16,11 @@ public class BattleRoleBase
 
     static BattleRoleBase()
     {
-        float bili = 80;
+        float radius = 80;
         for (int i = 0; i < around.Length; i++)
         {
             float angle = Mathf.PI / around.Length * i * 2;
-            around[i] = new Vector3(Mathf.Sin(angle) * bili, 0, Mathf.Cos(angle) * bili);
+            around[i] = new Vector3(Mathf.Sin(angle) * radius, 0, Mathf.Cos(angle) * radius);
         }
 
         map = new Dictionary<uint, int>();
@@ -223,15 +223,15 @@ public class BattleRoleBase
                 yield return new WaitForSeconds(time);
                 if (kind == BattleArmyKindDefine.Gong || kind == BattleArmyKindDefine.Che)
                 {
-                    int kind = 0;
+                    int bulletKind = 0;
                     if (this.kind == BattleArmyKindDefine.Che)
                     {
-                        kind = 1;
+                        bulletKind = 1;
                     }
                     Vector3 randomPos = new Vector3(Random.Range(-0.1f, 0.1f), 0, Random.Range(-0.1f, 0.1f));
                     // The projectile flies for 1.5 s and the hit is resolved after the same 1.5 s.
                     // Bullet kind 0 is an arrow and 1 is fire.
-                    AIBattleBulletManager.instance.ShootOnce(position + new Vector3(0, 0.5f, 0), target.position + randomPos, 1.5f, kind, (int)camp);
+                    AIBattleBulletManager.instance.ShootOnce(position + new Vector3(0, 0.5f, 0), target.position + randomPos, 1.5f, bulletKind, (int)camp);
                     StartCoroutine(AIAttackResult(1.5f));
                 }
                 else
@@ -389,7 +389,7 @@ public class BattleRoleBase
         }
         // Each bounce starts at 15% of the launch speed, minus 300 per later bounce. A launch of
         // 2000 bounces at 300, then at 0, and ends at the next landing.
-        float gtmp = speedY * 0.15f;
+        float bounceSpeed = speedY * 0.15f;
         speed = 0;
         sprite.isLoop = false;
         if (speedY == 0)
@@ -400,7 +400,7 @@ public class BattleRoleBase
         {
             PlayAnim(WRoleActionDefine.Flydie, 0);
 
-            float sop = Random.Range(550f, 750f);
+            float driftSpeed = Random.Range(550f, 750f);
 
             Vector3 dieDir = from.moveDir;
             dieDir = Vector3.Slerp(dieDir, -dieDir, Random.Range(0f, 0.5f));
@@ -408,18 +408,18 @@ public class BattleRoleBase
             {
                 // Gravity is 7000 units/s².
                 speedY -= 7000 * Time.deltaTime;
-                // Drift follows dieDir at sop units per second.
-                localPosition += sop * Time.deltaTime * dieDir;
+                // Drift follows dieDir at driftSpeed units per second.
+                localPosition += driftSpeed * Time.deltaTime * dieDir;
                 localPosition += new Vector3(0, speedY * Time.deltaTime, 0);
                 // Ground contact is counted below -50, and y is then snapped back to 0.
                 if (localPosition.y < -50)
                 {
-                    if (gtmp < 0)
+                    if (bounceSpeed < 0)
                     {
                         break;
                     }
-                    speedY = gtmp;
-                    gtmp -= 300;
+                    speedY = bounceSpeed;
+                    bounceSpeed -= 300;
                     localPosition = new Vector3(localPosition.x, 0, localPosition.z);
                 }
                 yield return new WaitForEndOfFrame();

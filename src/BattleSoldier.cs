@@ -17,16 +17,16 @@ public class BattleSoldier : BattleRoleBase
     /// </summary>
     public void InitSoldier(BattleGroup parent)
     {
-        BattleSoldierSetting tmp = parent.data;
+        BattleSoldierSetting setting = parent.data;
         this.parent = parent;
-        this.fps = tmp.fps;
-        this.attackInterval = tmp.attackInterval;
-        this.attackDistance = tmp.attackDistance;
-        this.moveSpeedRandom = tmp.speed;
+        this.fps = setting.fps;
+        this.attackInterval = setting.attackInterval;
+        this.attackDistance = setting.attackDistance;
+        this.moveSpeedRandom = setting.speed;
         this.roleType = BattleRoleTypeDefine.Soldier;
         this.kind = (BattleArmyKindDefine)parent.kind;
         this.camp = (BattleCampDefine)parent.camp;
-        this.size = tmp.size;
+        this.size = setting.size;
 
         this.sprite = soldier = new WBattleSoldier();
         soldier.isLoop = true;
