@@ -96,43 +96,43 @@ public class MainCityTomNpcPath
         // shifts the point sideways and Offset.z shifts it along that direction. Example: on a
         // path along +X, Offset.x = 2 moves the point by +2 on Z. At a full U-turn the directions
         // cancel and the point is not offset.
-        List<Vector3> list = new List<Vector3>();
+        List<Vector3> rTmpPositions = new List<Vector3>();
         for (int i = 0; i < rPath.Positions.Count; i++)
         {
-            Vector3 vector = Vector3.forward;
-            Vector3 lhs = Vector3.forward;
+            Vector3 rFromDir = Vector3.forward;
+            Vector3 rToDir = Vector3.forward;
             if (i == 0)
             {
-                vector = rPath.Positions[i + 1] - rPath.Positions[i];
+                rFromDir = rPath.Positions[i + 1] - rPath.Positions[i];
             }
             else
             {
-                vector = rPath.Positions[i] - rPath.Positions[i - 1];
+                rFromDir = rPath.Positions[i] - rPath.Positions[i - 1];
             }
-            vector.Normalize();
+            rFromDir.Normalize();
             if (i == rPath.Positions.Count - 1)
             {
-                lhs = rPath.Positions[i] - rPath.Positions[i - 1];
+                rToDir = rPath.Positions[i] - rPath.Positions[i - 1];
             }
             else
             {
-                lhs = rPath.Positions[i + 1] - rPath.Positions[i];
+                rToDir = rPath.Positions[i + 1] - rPath.Positions[i];
             }
-            lhs.Normalize();
-            vector += lhs;
-            vector.Normalize();
-            Vector3 vector2 = Vector3.Cross(vector, Vector3.up);
-            vector2.Normalize();
-            Vector3 item = rPath.Positions[i] + vector2 * Offset.x + vector * Offset.z;
-            list.Add(item);
+            rToDir.Normalize();
+            rFromDir += rToDir;
+            rFromDir.Normalize();
+            Vector3 rRightDir = Vector3.Cross(rFromDir, Vector3.up);
+            rRightDir.Normalize();
+            Vector3 rNewPos = rPath.Positions[i] + rRightDir * Offset.x + rFromDir * Offset.z;
+            rTmpPositions.Add(rNewPos);
         }
         // SetLastPos must be called before Start. The final point is appended as-is, without the
         // offset.
         if (HasLastPos)
         {
-            list.Add(LastPos);
+            rTmpPositions.Add(LastPos);
         }
-        PathPositions = list.ToArray();
+        PathPositions = rTmpPositions.ToArray();
         CurIndex = 0;
         CurPos = PathPositions[0];
         CurDir = PathPositions[1] - PathPositions[0];
@@ -194,13 +194,13 @@ public class MainCityTomNpcPath
     {
         CurDir = PathPositions[CurIndex + 1] - PathPositions[CurIndex];
         CurDir.Normalize();
-        float num = Speed / mFixedDeltaTime * Time.deltaTime;
-        CurPos += CurDir * num;
+        float fSpeed = Speed / mFixedDeltaTime * Time.deltaTime;
+        CurPos += CurDir * fSpeed;
         Npc.fps = OriginFps;
         // The index advances at most once per frame, within the radius or once the step passed the
         // waypoint, and CurPos is not snapped onto the waypoint.
-        float num2 = Vector3.SqrMagnitude(PathPositions[CurIndex + 1] - CurPos);
-        if (num2 < MainCityTomNpcManager.MinDistance || Vector3.Dot(PathPositions[CurIndex + 1] - CurPos, CurDir) < 0f)
+        float fSqrDis = Vector3.SqrMagnitude(PathPositions[CurIndex + 1] - CurPos);
+        if (fSqrDis < MainCityTomNpcManager.MinDistance || Vector3.Dot(PathPositions[CurIndex + 1] - CurPos, CurDir) < 0f)
         {
             CurIndex++;
         }
@@ -228,11 +228,11 @@ public class MainCityTomNpcPath
         {
             CurDir = PathPositions[CurIndex + 1] - PathPositions[CurIndex];
             CurDir.Normalize();
-            float num = Speed / mFixedDeltaTime * Time.deltaTime;
-            CurPos += CurDir * num;
+            float fSpeed = Speed / mFixedDeltaTime * Time.deltaTime;
+            CurPos += CurDir * fSpeed;
             Npc.fps = OriginFps;
-            float num2 = Vector3.SqrMagnitude(PathPositions[CurIndex + 1] - CurPos);
-            if (num2 < MainCityTomNpcManager.MinDistance || Vector3.Dot(PathPositions[CurIndex + 1] - CurPos, CurDir) < 0f)
+            float fSqrDis = Vector3.SqrMagnitude(PathPositions[CurIndex + 1] - CurPos);
+            if (fSqrDis < MainCityTomNpcManager.MinDistance || Vector3.Dot(PathPositions[CurIndex + 1] - CurPos, CurDir) < 0f)
             {
                 CurIndex++;
             }
@@ -267,12 +267,12 @@ public class MainCityTomNpcPath
     /// </summary>
     private static void RevertArray<T>(T[] array)
     {
-        int num = array.Length / 2;
-        for (int i = 0; i < num; i++)
+        int nHalfLen = array.Length / 2;
+        for (int i = 0; i < nHalfLen; i++)
         {
-            T val = array[i];
+            T rTemp = array[i];
             array[i] = array[array.Length - 1 - i];
-            array[array.Length - 1 - i] = val;
+            array[array.Length - 1 - i] = rTemp;
         }
     }
 }
