@@ -206,14 +206,13 @@ public class MainCityTomNpcManager : MonoBehaviour
             value.Npces.Add(rNpc);
             return;
         }
-        NpcCreateInfo npcCreateInfo = new NpcCreateInfo
+        value = new NpcCreateInfo
         {
             GUID = rGUID
         };
         List<MainCityTomNpc> list = new List<MainCityTomNpc>();
         list.Add(rNpc);
-        npcCreateInfo.Npces = list;
-        value = npcCreateInfo;
+        value.Npces = list;
         mCreateNpcInfos.Add(rGUID, value);
     }
 
@@ -514,10 +513,10 @@ public class MainCityTomNpcManager : MonoBehaviour
         {
             return;
         }
-        List<ArmyAnimInfo> list = new List<ArmyAnimInfo>();
+        List<ArmyAnimInfo> mergedInfos = new List<ArmyAnimInfo>();
         for (int i = 0; i < mArmyAnimInfos.Count; i++)
         {
-            ArmyAnimInfo armyAnimInfo = list.Find((ArmyAnimInfo rItem) => rItem.SoldierType == mArmyAnimInfos[i].SoldierType);
+            ArmyAnimInfo armyAnimInfo = mergedInfos.Find((ArmyAnimInfo rItem) => rItem.SoldierType == mArmyAnimInfos[i].SoldierType);
             if (armyAnimInfo != null)
             {
                 armyAnimInfo.AddArmyCount += mArmyAnimInfos[i].AddArmyCount;
@@ -531,7 +530,7 @@ public class MainCityTomNpcManager : MonoBehaviour
                     LastPos = mArmyAnimInfos[i].LastPos,
                     AddArmyCount = mArmyAnimInfos[i].AddArmyCount
                 };
-                list.Add(armyAnimInfo);
+                mergedInfos.Add(armyAnimInfo);
             }
             // The cap is applied after each merge, so the running sum never exceeds 100.
             if (armyAnimInfo.AddArmyCount > 100)
@@ -539,14 +538,14 @@ public class MainCityTomNpcManager : MonoBehaviour
                 armyAnimInfo.AddArmyCount = 100;
             }
         }
-        for (int j = 0; j < list.Count; j++)
+        for (int j = 0; j < mergedInfos.Count; j++)
         {
-            ArmyAnimInfo armyAnimInfo2 = list[j];
+            ArmyAnimInfo mergedInfo = mergedInfos[j];
             // Copies rActions so each type overwrites element 0 with its own name. rActions needs
             // at least one element.
-            List<string> list2 = new List<string>(rActions);
-            list2[0] = SOLDIER_TYPE[armyAnimInfo2.SoldierType - 1];
-            CreateNpcSequence_Dynamic_Pos(armyAnimInfo2.AddArmyCount, rIntervalRange, fScale, armyAnimInfo2.BuildPathID, nFps, fSpeed, armyAnimInfo2.LastPos, rOffset, nActionIndex, rAtlasName, rAnimCompleted, list2.ToArray());
+            List<string> typeActions = new List<string>(rActions);
+            typeActions[0] = SOLDIER_TYPE[mergedInfo.SoldierType - 1];
+            CreateNpcSequence_Dynamic_Pos(mergedInfo.AddArmyCount, rIntervalRange, fScale, mergedInfo.BuildPathID, nFps, fSpeed, mergedInfo.LastPos, rOffset, nActionIndex, rAtlasName, rAnimCompleted, typeActions.ToArray());
         }
         // The queue is emptied even when nothing was spawned.
         mArmyAnimInfos.Clear();
