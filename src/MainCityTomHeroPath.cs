@@ -103,17 +103,17 @@ public class MainCityTomHeroPath
         // equal the single segment.
         for (int i = 0; i < rPath.Positions.Count; ++i)
         {
-            Vector3 rFormDir = Vector3.forward;
+            Vector3 rFromDir = Vector3.forward;
             Vector3 rToDir = Vector3.forward;
             if (i == 0)
             {
-                rFormDir = rPath.Positions[i + 1] - rPath.Positions[i];
+                rFromDir = rPath.Positions[i + 1] - rPath.Positions[i];
             }
             else
             {
-                rFormDir = rPath.Positions[i] - rPath.Positions[i - 1];
+                rFromDir = rPath.Positions[i] - rPath.Positions[i - 1];
             }
-            rFormDir.Normalize();
+            rFromDir.Normalize();
 
             if (i == rPath.Positions.Count - 1)
             {
@@ -125,13 +125,13 @@ public class MainCityTomHeroPath
             }
             rToDir.Normalize();
 
-            rFormDir = rFormDir + rToDir;
-            rFormDir.Normalize();
+            rFromDir = rFromDir + rToDir;
+            rFromDir.Normalize();
 
-            Vector3 rRightDir = Vector3.Cross(rFormDir, Vector3.up);
+            Vector3 rRightDir = Vector3.Cross(rFromDir, Vector3.up);
             rRightDir.Normalize();
 
-            Vector3 rNewPos = rPath.Positions[i] + rRightDir * Offset.x + rFormDir * Offset.z;
+            Vector3 rNewPos = rPath.Positions[i] + rRightDir * Offset.x + rFromDir * Offset.z;
             rTmpPositions.Add(rNewPos);
         }
 
