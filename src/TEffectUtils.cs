@@ -40,24 +40,24 @@ public class TEffectUtils
     {
       return null;
     }
-    int id = 0;
-    int id2 = 0;
-    int id3 = 0;
+    int alphaId = 0;
+    int maskId = 0;
+    int mainTexId = 0;
     if (alphaTex != null)
     {
-      id = alphaTex.GetInstanceID();
+      alphaId = alphaTex.GetInstanceID();
     }
     if (mask != null)
     {
-      id2 = mask.GetInstanceID();
+      maskId = mask.GetInstanceID();
     }
     if (mainTex != null)
     {
-      id3 = mainTex.GetInstanceID();
+      mainTexId = mainTex.GetInstanceID();
     }
     // For example, alpha texture id 1234 with no mask and no main texture gives "1234_0_0".
-    string text = id + "_" + id2 + "_" + id3;
-    if (!managedMaterials.ContainsKey(text))
+    string key = alphaId + "_" + maskId + "_" + mainTexId;
+    if (!managedMaterials.ContainsKey(key))
     {
       Material material = new Material(DefaultGraphicMaterial);
       ShaderRefresh.RefeshMat(material);
@@ -76,17 +76,17 @@ public class TEffectUtils
       {
         material.SetTexture(ShaderNameIDCache._MainTex, mainTex);
       }
-      GUIMaterialData gUIMaterialData = new GUIMaterialData();
-      gUIMaterialData.id = text;
-      gUIMaterialData.mat = material;
-      gUIMaterialData.children.Add(o);
-      managedMaterials.Add(text, gUIMaterialData);
+      GUIMaterialData matData = new GUIMaterialData();
+      matData.id = key;
+      matData.mat = material;
+      matData.children.Add(o);
+      managedMaterials.Add(key, matData);
     }
     else
     {
-      managedMaterials[text].children.Add(o);
+      managedMaterials[key].children.Add(o);
     }
-    return managedMaterials[text];
+    return managedMaterials[key];
   }
   /// <summary>
   /// Removes one occurrence of o. The material is destroyed and the key dropped only when no users
@@ -149,10 +149,10 @@ public class TEffectUtils
       // Four diagonal passes each append one copy of the N source vertices, giving 5N. The four
       // extra passes at higher LOD reach 9N, and ApplyShadowZeroAlloc grows the capacity for
       // those.
-      int num = list.Count * 5;
-      if (list.Capacity < num)
+      int capacity = list.Count * 5;
+      if (list.Capacity < capacity)
       {
-        list.Capacity = num;
+        list.Capacity = capacity;
       }
       int start = 0;
       int count = list.Count;
@@ -202,22 +202,22 @@ public class TEffectUtils
     {
       List<UIVertex> list = Hugula.Utils.ListPool<UIVertex>.Get();
       vh.GetUIVertexStream(list);
-      Vector2 vector = new Vector2(2.14748365E+09f, 2.14748365E+09f);
-      Vector2 vector2 = new Vector2(-2.14748365E+09f, -2.14748365E+09f);
+      Vector2 min = new Vector2(2.14748365E+09f, 2.14748365E+09f);
+      Vector2 max = new Vector2(-2.14748365E+09f, -2.14748365E+09f);
       for (int i = 0; i < list.Count; i++)
       {
         Vector2 position = list[i].position;
-        vector.x = Mathf.Min(vector.x, position.x);
-        vector.y = Mathf.Min(vector.y, position.y);
-        vector2.x = Mathf.Max(vector2.x, position.x);
-        vector2.y = Mathf.Max(vector2.y, position.y);
+        min.x = Mathf.Min(min.x, position.x);
+        min.y = Mathf.Min(min.y, position.y);
+        max.x = Mathf.Max(max.x, position.x);
+        max.y = Mathf.Max(max.y, position.y);
       }
-      Vector2 size = vector2 - vector;
+      Vector2 size = max - min;
       for (int j = 0; j < list.Count; j++)
       {
         UIVertex value = list[j];
         value.color = Color.white;
-        value.normal = new Vector3((value.position.x - vector.x) / size.x, (value.position.y - vector.y) / size.y, 1f);
+        value.normal = new Vector3((value.position.x - min.x) / size.x, (value.position.y - min.y) / size.y, 1f);
         list[j] = value;
       }
       vh.Clear();
@@ -252,19 +252,19 @@ public class TEffectUtils
     {
       List<UIVertex> list = Hugula.Utils.ListPool<UIVertex>.Get();
       vh.GetUIVertexStream(list);
-      float num = 2.14748365E+09f;
-      float num2 = -2.14748365E+09f;
+      float minY = 2.14748365E+09f;
+      float maxY = -2.14748365E+09f;
       for (int i = 0; i < list.Count; i++)
       {
         float y = list[i].position.y;
-        num = Mathf.Min(num, y);
-        num2 = Mathf.Max(num2, y);
+        minY = Mathf.Min(minY, y);
+        maxY = Mathf.Max(maxY, y);
       }
-      float num3 = num2 - num;
+      float height = maxY - minY;
       for (int j = 0; j < list.Count; j++)
       {
         UIVertex value = list[j];
-        value.color = Color.Lerp(color2, color1, (value.position.y - num) / num3);
+        value.color = Color.Lerp(color2, color1, (value.position.y - minY) / height);
         list[j] = value;
       }
       vh.Clear();
@@ -279,10 +279,10 @@ public class TEffectUtils
   /// </summary>
   public static void ApplyShadowZeroAlloc(List<UIVertex> verts, Color32 color, int start, int end, float x, float y)
   {
-    int num = verts.Count + end - start;
-    if (verts.Capacity < num)
+    int capacity = verts.Count + end - start;
+    if (verts.Capacity < capacity)
     {
-      verts.Capacity = num;
+      verts.Capacity = capacity;
     }
     for (int i = start; i < end; i++)
     {
@@ -293,14 +293,14 @@ public class TEffectUtils
       position.y += y;
       item.position = position;
       item.normal = Vector3.zero;
-      Color32 color2 = color;
-      int num2 = color2.a;
+      Color32 shadowColor = color;
+      int num2 = shadowColor.a;
       // verts[i] still holds the original here, because it is overwritten only below.
       UIVertex uIVertex = verts[i];
       // Shadow alpha is color.a * vertex alpha / 255, never below 1. For example, 128 with 255
       // gives 128, and 128 with 0 gives 1.
-      color2.a = (byte)Mathf.Max(1, num2 * uIVertex.color.a / 255);
-      item.color = color2;
+      shadowColor.a = (byte)Mathf.Max(1, num2 * uIVertex.color.a / 255);
+      item.color = shadowColor;
       verts[i] = item;
     }
   }
@@ -318,24 +318,24 @@ public class TEffectUtils
       int count = list.Count;
       Vector2 pivot = to.pivot;
       pivot.Scale(to.rect.size);
-      float num = 0f - pivot.x;
-      float num2 = -2.14748365E+09f;
+      float left = 0f - pivot.x;
+      float mid = -2.14748365E+09f;
       for (int i = 0; i < count; i++)
       {
         UIVertex value = list[i];
-        float num3 = value.position.x - num;
-        value.position.x -= num3 / 2f;
-        num2 = Mathf.Max(value.position.x, num2);
+        float fromLeft = value.position.x - left;
+        value.position.x -= fromLeft / 2f;
+        mid = Mathf.Max(value.position.x, mid);
         list[i] = value;
       }
       // Mirroring flips triangle winding. Walking the stream backwards reverses each triangle's
       // vertex order and restores the winding. The stream length is a multiple of 3, so triangles
       // stay grouped.
-      for (int num4 = count - 1; num4 >= 0; num4--)
+      for (int i = count - 1; i >= 0; i--)
       {
-        UIVertex item = list[num4];
-        float num5 = num2 - item.position.x;
-        item.position.x = num2 + num5;
+        UIVertex item = list[i];
+        float toMid = mid - item.position.x;
+        item.position.x = mid + toMid;
         list.Add(item);
       }
       vh.Clear();
@@ -355,21 +355,21 @@ public class TEffectUtils
       int count = list.Count;
       Vector2 pivot = to.pivot;
       pivot.Scale(to.rect.size);
-      float num = 0f - pivot.y;
-      float num2 = -2.14748365E+09f;
+      float bottom = 0f - pivot.y;
+      float mid = -2.14748365E+09f;
       for (int i = 0; i < count; i++)
       {
         UIVertex value = list[i];
-        float num3 = value.position.y - num;
-        value.position.y -= num3 / 2f;
-        num2 = Mathf.Max(value.position.y, num2);
+        float fromBottom = value.position.y - bottom;
+        value.position.y -= fromBottom / 2f;
+        mid = Mathf.Max(value.position.y, mid);
         list[i] = value;
       }
-      for (int num4 = count - 1; num4 >= 0; num4--)
+      for (int i = count - 1; i >= 0; i--)
       {
-        UIVertex item = list[num4];
-        float num5 = num2 - item.position.y;
-        item.position.y = num2 + num5;
+        UIVertex item = list[i];
+        float toMid = mid - item.position.y;
+        item.position.y = mid + toMid;
         list.Add(item);
       }
       vh.Clear();
