@@ -202,8 +202,8 @@ public class TEffectUtils
     {
       List<UIVertex> list = Hugula.Utils.ListPool<UIVertex>.Get();
       vh.GetUIVertexStream(list);
-      Vector2 min = new Vector2(2.14748365E+09f, 2.14748365E+09f);
-      Vector2 max = new Vector2(-2.14748365E+09f, -2.14748365E+09f);
+      Vector2 min = new Vector2(int.MaxValue, int.MaxValue);
+      Vector2 max = new Vector2(int.MinValue, int.MinValue);
       for (int i = 0; i < list.Count; i++)
       {
         Vector2 position = list[i].position;
@@ -227,10 +227,10 @@ public class TEffectUtils
   }
   public static Rect GetRect(List<UIVertex> stream)
   {
-    // The ±2.14748365E+09 sentinels are replaced by any real position. An empty stream returns
-    // them unchanged, which gives a rect of negative size.
-    Vector2 min = new Vector2(2.14748365E+09f, 2.14748365E+09f);
-    Vector2 max = new Vector2(-2.14748365E+09f, -2.14748365E+09f);
+    // The int.MaxValue and int.MinValue sentinels are replaced by any real position. An empty
+    // stream returns them unchanged, which gives a rect of negative size.
+    Vector2 min = new Vector2(int.MaxValue, int.MaxValue);
+    Vector2 max = new Vector2(int.MinValue, int.MinValue);
     for (int i = 0; i < stream.Count; i++)
     {
       Vector2 position = stream[i].position;
@@ -252,8 +252,8 @@ public class TEffectUtils
     {
       List<UIVertex> list = Hugula.Utils.ListPool<UIVertex>.Get();
       vh.GetUIVertexStream(list);
-      float minY = 2.14748365E+09f;
-      float maxY = -2.14748365E+09f;
+      float minY = int.MaxValue;
+      float maxY = int.MinValue;
       for (int i = 0; i < list.Count; i++)
       {
         float y = list[i].position.y;
@@ -319,7 +319,7 @@ public class TEffectUtils
       Vector2 pivot = to.pivot;
       pivot.Scale(to.rect.size);
       float left = 0f - pivot.x;
-      float mid = -2.14748365E+09f;
+      float mid = int.MinValue;
       for (int i = 0; i < count; i++)
       {
         UIVertex value = list[i];
@@ -356,7 +356,7 @@ public class TEffectUtils
       Vector2 pivot = to.pivot;
       pivot.Scale(to.rect.size);
       float bottom = 0f - pivot.y;
-      float mid = -2.14748365E+09f;
+      float mid = int.MinValue;
       for (int i = 0; i < count; i++)
       {
         UIVertex value = list[i];
