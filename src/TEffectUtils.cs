@@ -294,12 +294,10 @@ public class TEffectUtils
       item.position = position;
       item.normal = Vector3.zero;
       Color32 shadowColor = color;
-      int num2 = shadowColor.a;
       // verts[i] still holds the original here, because it is overwritten only below.
-      UIVertex uIVertex = verts[i];
       // Shadow alpha is color.a * vertex alpha / 255, never below 1. For example, 128 with 255
       // gives 128, and 128 with 0 gives 1.
-      shadowColor.a = (byte)Mathf.Max(1, num2 * uIVertex.color.a / 255);
+      shadowColor.a = (byte)Mathf.Max(1, shadowColor.a * verts[i].color.a / 255);
       item.color = shadowColor;
       verts[i] = item;
     }
