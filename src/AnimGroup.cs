@@ -39,10 +39,10 @@ public class AnimGroup : MonoBehaviour {
 		}
 	}
 
-	public void SetDuration(float duar){
+	public void SetDuration(float duration){
 		if(anims!=null){
 			for(int i=0,c=anims.Length;i<c;i++){
-				anims[i].duration = duar;
+				anims[i].duration = duration;
 			}
 		}
 	}

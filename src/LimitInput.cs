@@ -81,7 +81,7 @@ public class LimitInput : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        AddLisener();
+        AddListener();
 	}
 
     void LateUpdate()
@@ -184,7 +184,7 @@ public class LimitInput : MonoBehaviour {
 	/// <summary>
 	/// 增加监听事件
 	/// </summary>
-	void AddLisener()
+	void AddListener()
 	{
         if (null != nInput )
         {

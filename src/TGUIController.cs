@@ -4,7 +4,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 /// <summary>
 /// Tracks one UI element's pooled material. Each AddMaterial registers the object once and
-/// RemoveMaterail releases it.
+/// RemoveMaterial releases it.
 /// </summary>
 public class TGUIController
 {
@@ -34,7 +34,7 @@ public class TGUIController
       mask.HandleMat(graphicMaterial);
     }
   }
-  public void RemoveMaterail()
+  public void RemoveMaterial()
   {
     TEffectUtils.ClearMaterial(obj.gameObject, specialMaterial);
     if (mask != null)
@@ -48,7 +48,7 @@ public class TGUIController
     // A null oldValue always rebuilds; Awake relies on this to register the first material.
     if (value != oldValue || oldValue == null)
     {
-      RemoveMaterail();
+      RemoveMaterial();
       alphaTex = value;
       AddMaterial();
     }
@@ -61,7 +61,7 @@ public class TGUIController
       TPixelMask componentInParent = parent.GetComponentInParent<TPixelMask>();
       if (componentInParent != mask)
       {
-        RemoveMaterail();
+        RemoveMaterial();
         mask = componentInParent;
         AddMaterial();
       }
@@ -91,7 +91,7 @@ public class TGUIController
     // OnDestroy.
     if (!Application.isPlaying)
     {
-      RemoveMaterail();
+      RemoveMaterial();
       mask = null;
       isNeedCheckOnEnable = true;
     }
@@ -110,6 +110,6 @@ public class TGUIController
   }
   public void OnDestroy()
   {
-    RemoveMaterail();
+    RemoveMaterial();
   }
 }
