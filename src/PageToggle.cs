@@ -106,7 +106,7 @@ public class PageToggle : MonoBehaviour
 
         if (c == null)
         {
-            GameObject go = GameObject.Instantiate(prefab) as GameObject;
+            GameObject go = GameObject.Instantiate(prefab);
             go.transform.SetParent(layout, false);
             c = go.transform;
         }

@@ -76,7 +76,7 @@ public class TileScrollTable : MonoBehaviour
                 }
                 else
                 {
-                    var tsGO = (GameObject)Object.Instantiate(tilePrefab.gameObject);
+                    var tsGO = Object.Instantiate(tilePrefab.gameObject);
                     tsGO.transform.SetParent(transform, false);
                     tsGO.transform.SetAsLastSibling();
                     item = tsGO.GetComponent<TileScrollItem>();
@@ -136,7 +136,7 @@ public class TileScrollTable : MonoBehaviour
                 return;
             }
 
-            GameObject tsGO = (GameObject)Object.Instantiate(detailPrefab.gameObject);
+            GameObject tsGO = Object.Instantiate(detailPrefab.gameObject);
             item = tsGO.GetComponent<ScrollRectItem>();
             parent.AddItem(item);
         }

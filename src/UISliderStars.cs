@@ -150,7 +150,7 @@ public class UISliderStars : MonoBehaviour
 
     ReferGameObjects CreateOne(int nIndex)
     {
-        GameObject rGameObject = GameObject.Instantiate(starTemplate) as GameObject;
+        GameObject rGameObject = GameObject.Instantiate(starTemplate);
         rGameObject.transform.SetParent(transform);
         rGameObject.transform.localPosition = new Vector3(rGameObject.transform.localPosition.x, rGameObject.transform.localPosition.y, 0);
         rGameObject.transform.localScale = Vector3.one;
